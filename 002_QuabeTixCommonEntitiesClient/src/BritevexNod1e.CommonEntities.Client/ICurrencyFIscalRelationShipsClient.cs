@@ -1,0 +1,13 @@
+using Cache;
+using QuabeTix.CommonEntities.Schema;
+using System;
+using System.Collections.Generic;
+
+namespace QuabeTix.CommonEntities.Client
+{
+    public interface ICurrencyFIscalRelationShipsClient 
+    {
+        GetByFIscalCodeResult GetByFiscalCode(List<string> fiscalCodes);
+        GetByCurrencyIdResult GetByCurrencyId(List<Guid> currencyIds);
+    }
+}

@@ -1,0 +1,79 @@
+#region
+
+using System;
+using System.Linq.Expressions;
+using LanvoDor.Common.Base.Schema;
+using LanvoDor.Common.Base.Schema.Parameters;
+using LanvoDor.Common.Proxy;
+using LanvoDor.Common.Library.Public;
+using LanvoDor.Common.Config;
+using QuabeTix.CommonEntities.Schema;
+
+#endregion
+
+namespace QuabeTix.CommonEntities.Client
+{
+    public class UnitClientProxy : IUnitClient
+        {
+            #region Members
+
+            private const string FINDENDPOINT = "Get";
+            private const string GETALLENDPOINT = "GetAll";
+            private const string GETBYIDENDPOINT = "GetByID";
+
+            private string _authorizationHeader = string.Empty;
+            private string serviceUri = null;
+
+            #endregion
+
+            #region Constructor
+            public UnitClientProxy(string authorizationHeader)
+            {
+                _authorizationHeader = authorizationHeader;
+                serviceUri = ConfigManager.GetValue("UnitService");
+            }
+            #endregion
+
+            #region Public Class implementation
+            public GetUnitResult Get(Expression<Func<Unit, bool>> predicate,Guid identityWorkID)
+            {
+                var getParams  = new GetUnitParams();
+                getParams.predicate = predicate;
+                getParams.IdentityWorkID = identityWorkID;
+                var callParams = new CallServiceParams( _authorizationHeader,new Uri($"{serviceUri}{FINDENDPOINT}"), Guid.NewGuid(),getParams);
+                var serviceCallResult = ServiceHelper.CallRestService(callParams);
+                if (!string.IsNullOrEmpty(serviceCallResult))
+                {
+                    var findResult = serviceCallResult.DeserializeObject<GetUnitResult>();
+                    return findResult;
+                }
+                return null;
+            }
+
+            public GetUnitResult GetAll()
+            {
+                var callParams = new CallServiceParams(_authorizationHeader, new Uri($"{serviceUri}{GETALLENDPOINT}"), Guid.NewGuid(), null);
+                var serviceCallResult = ServiceHelper.CallRestService(callParams);
+                if (!string.IsNullOrEmpty(serviceCallResult))
+                {
+                    var loadResult = serviceCallResult.DeserializeObject<GetUnitResult>();
+                    return loadResult;
+                }
+                return null;
+            }
+
+            public Unit GetByID(string code)
+            {
+                var callParams = new CallServiceParams(_authorizationHeader, new Uri($"{serviceUri}{GETBYIDENDPOINT}"), Guid.NewGuid(),code);
+                var serviceCallResult = ServiceHelper.CallRestService(callParams);
+                if (!string.IsNullOrEmpty(serviceCallResult))
+                {
+                    var loadResult = serviceCallResult.DeserializeObject<Unit>();
+                    return loadResult;
+                }
+                return null;
+            }
+        #endregion
+
+    }
+}

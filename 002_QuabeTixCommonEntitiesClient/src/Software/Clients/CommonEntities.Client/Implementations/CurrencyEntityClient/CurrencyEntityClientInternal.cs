@@ -1,0 +1,39 @@
+using LanvoDor.CommonEntities.Core;
+using QuabeTix.CommonEntities.Schema;
+using System;
+using System.Linq.Expressions;
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+namespace QuabeTix.CommonEntities.Client
+{
+    public class CurrencyEntityClientInternal : ICurrencyEntityClient
+    {
+        private string _authorizationHeader = string.Empty;
+
+        public CurrencyEntityClientInternal(string authorizationHeader)
+        {
+            _authorizationHeader = authorizationHeader;
+        }
+
+        public GetCurrencyEntityResult Get(Expression<Func<CurrencyEntity, bool>> expression)
+        {
+            using (var currencyEntityManagerInstance = CurrencyEntityManager.CreateInstance)
+            {
+                GetCurrencyEntityParams getCurrencyEntityParams = new GetCurrencyEntityParams();
+                getCurrencyEntityParams.Expression = expression;
+                return currencyEntityManagerInstance.Get(getCurrencyEntityParams);
+            }
+        }
+
+        public GetAllCurrencyResult GetAll(PagingParams pagingParams)
+        {
+            using (var currencyEntityManagerInstance = CurrencyEntityManager.CreateInstance)
+            {
+                GetAllCurrencyParams getAllCurrencyParams = new GetAllCurrencyParams();
+                getAllCurrencyParams.PagingParams = pagingParams;
+
+                return currencyEntityManagerInstance.GetAll(getAllCurrencyParams);
+            }
+        }
+    }
+}

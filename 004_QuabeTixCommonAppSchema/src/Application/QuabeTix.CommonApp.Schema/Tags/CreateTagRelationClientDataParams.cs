@@ -1,0 +1,18 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class TagRelationClientData
+    {
+        [DataMember]
+        public Guid TagId { get; set; }
+
+        [DataMember]
+        public List<ITagRelation> ToRelate { get; set; }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace QuabeTix.CommonApp.Schema
+{
+    public class LogoFileResult
+    {
+        public string UrlLogo { get; set; }
+    }
+}

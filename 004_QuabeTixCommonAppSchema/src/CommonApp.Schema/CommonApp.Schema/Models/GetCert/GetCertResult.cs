@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class GetCertResult 
+    {
+        public List<Cert> cert { get; set; }
+    }
+}

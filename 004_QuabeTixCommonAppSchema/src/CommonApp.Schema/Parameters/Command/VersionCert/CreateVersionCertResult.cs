@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class CreateVersionCertResult
+    {
+
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class CreateContactResult
+    {
+        [DataMember]
+        public List<Guid> ID { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Runtime.Serialization;
+using LanvoDor.Common.Base.Schema;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [Serializable]
+    [DataContract]
+    public class CustomUserSetting : DataEntityBase
+    {
+		[DataMember]
+		public Int32 ConfigurationType { get; set; }
+
+		[DataMember]
+		public string Key { get; set; }
+
+		[DataMember]
+		public string Value { get; set; }
+
+		[DataMember]
+		public Guid InstanceID { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class DeleteBaseCustomCompoundTaxesParams : IdentityWorkParams
+    {
+        /// <summary>
+        /// Lista de identificadores a eliminar.
+        /// </summary>
+        [DataMember]
+        public List<Guid> CustomCompoundTaxesIds { get; set; }
+    }
+
+    [DataContract]
+    public class DeleteBaseCustomCompoundTaxesResult
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class GetInstanceParams : IdentityWorkParams
+    {
+        [DataMember]
+        public string SerializedExpression { get; set; }
+    }
+}

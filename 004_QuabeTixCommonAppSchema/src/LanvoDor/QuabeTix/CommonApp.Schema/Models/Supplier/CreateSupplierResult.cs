@@ -1,0 +1,7 @@
+namespace QuabeTix.CommonApp.Schema
+{
+    [System.Runtime.Serialization.DataContract]
+    public class CreateSupplierListResult
+    {
+    }
+}

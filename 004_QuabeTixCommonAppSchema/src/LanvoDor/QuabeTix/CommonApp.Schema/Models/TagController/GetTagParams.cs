@@ -1,0 +1,17 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System;
+using System.Linq.Expressions;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class GetTagParams : IInstanceIDParams
+    {
+        [DataMember]
+        public Expression<Func<Tag, bool>> Expression { get; set; }
+
+        [DataMember]
+        public PagingParams Paging { get; set; }
+    }
+}

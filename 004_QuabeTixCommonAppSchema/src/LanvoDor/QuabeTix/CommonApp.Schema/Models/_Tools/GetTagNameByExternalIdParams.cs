@@ -1,0 +1,14 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class GetTagNameByExternalIdParams : IInstanceIDParams
+    {
+        [DataMember]
+        public List<Guid> ExternalIds { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using LanvoDor.Common.ManageException;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class GetAllSnapshotParams : GetAllBaseParams
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using LanvoDor.Common.ManageException;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class GetSnapshotByIdResult
+    {
+        [DataMember]
+        public Snapshot Snapshot { get; set; }
+    }
+}

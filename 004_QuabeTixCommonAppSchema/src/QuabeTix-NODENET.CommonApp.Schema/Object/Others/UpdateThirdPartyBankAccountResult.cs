@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class UpdateThirdPartyBankAccountResult
+    {
+        public UpdateThirdPartyBankAccountResult()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace QuabeTix.CommonApp.Schema.Schema.Suppliers
+{
+    public class SupplierResult
+    {
+        public List<Supplier> Suppliers { set; get; }
+        public int Total { set; get; }
+    }
+}

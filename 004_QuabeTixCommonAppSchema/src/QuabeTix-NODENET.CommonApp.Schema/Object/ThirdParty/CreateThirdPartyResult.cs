@@ -1,0 +1,10 @@
+namespace QuabeTix.CommonApp.Schema
+{
+    public class CreateThirdPartyResult
+    {
+        public CreateThirdPartyResult()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class DeleteThirdPartyResult
+    {
+        public DeleteThirdPartyResult()
+        {
+        }
+    }
+}

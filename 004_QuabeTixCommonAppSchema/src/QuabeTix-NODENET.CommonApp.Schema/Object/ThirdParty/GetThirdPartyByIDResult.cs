@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class GetThirdPartyByIDResult
+    {
+        public ThirdParty ThirdParty { set; get; }
+
+        public GetThirdPartyByIDResult()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    [Serializable]
+    public class CreateUnitOfMeasureParams<T> : IdentityWorkParams
+    {
+        [DataMember]
+        public virtual List<T> UnitOfMeasure { set; get; }
+
+        public CreateUnitOfMeasureParams()
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.Serialization;
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    [Serializable]
+    public class CreateUnitOfMeasureResult<T> 
+    {
+
+        public CreateUnitOfMeasureResult()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class DeleteCultureFieldRelationshipResult
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class DeleteCertParams : IdentityWorkParams
+    {
+        [DataMember]
+        public List<Cert> Instance { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [Serializable, DataContract]
+    public class DeleteCertificateResult<T>
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [Serializable, DataContract]
+    public class UpdateCustomDocumentTypeResult<T>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [JsonObject]
+    public class CreateElasticScaleResult : GetElasticScaleLocationResult
+    {
+
+    }
+}

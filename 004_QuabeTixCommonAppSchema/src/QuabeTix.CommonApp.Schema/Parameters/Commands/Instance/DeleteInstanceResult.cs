@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class DeleteInstanceResult
+    {
+
+
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.Serialization;
+using System.Collections.Generic;
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class DeleteSnapshotParams : IdentityWorkParams
+    {
+        [DataMember]
+        public List<Guid> SnapshotIds { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class GetAllCurrencyCustomParams
+    {
+        [DataMember]
+        public CurrencyCustomKeyParams Params { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using LanvoDor.Common.Base.Schema.Result.Base;
+using System.Runtime.Serialization;
+
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [Serializable]
+    [DataContract]
+    public class UpdateByKeyResult
+    {
+    }
+}

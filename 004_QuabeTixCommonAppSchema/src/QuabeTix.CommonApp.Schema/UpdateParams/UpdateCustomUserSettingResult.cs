@@ -1,0 +1,14 @@
+using LanvoDor.Common.Base.Schema.Result.Base;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    /// <summary>
+    /// Contenedor de resultado para actualizar configuraciones personalizadas
+    /// </summary>
+    [DataContract]
+    public class UpdateCustomUserSettingResult
+    {
+
+    }
+}

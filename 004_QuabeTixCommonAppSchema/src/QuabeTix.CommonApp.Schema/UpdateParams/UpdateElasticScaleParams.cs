@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using System;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [JsonObject]
+    public class UpdateElasticScaleParams
+    {
+        [JsonProperty(Required = Required.Always)]
+        public Guid IdentityWork { get; set; }
+
+        [JsonProperty(Required = Required.Always)]
+        public string SubscriptionName { get; set; }
+
+        [JsonProperty(Required = Required.Always, PropertyName = "DatabaseTarget")]
+        public GetElasticScaleLocationResult DatabaseTarget { get; set; }
+    }
+}

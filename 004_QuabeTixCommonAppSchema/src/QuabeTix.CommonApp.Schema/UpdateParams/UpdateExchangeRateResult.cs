@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using LanvoDor.Common.Base.Schema.Result.Base;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [DataContract]
+    public class UpdateExchangeRateResult
+    {
+    }
+}

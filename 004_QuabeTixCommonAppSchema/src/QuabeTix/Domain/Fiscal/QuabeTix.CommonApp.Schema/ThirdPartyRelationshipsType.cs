@@ -1,0 +1,7 @@
+namespace QuabeTix.CommonApp.Schema
+{
+    public enum ThirdPartyRelationshipsTypeEnum
+    {
+        PaymentMethod = 1
+    }
+}

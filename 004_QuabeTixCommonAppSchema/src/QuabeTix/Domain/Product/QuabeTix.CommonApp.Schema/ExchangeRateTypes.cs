@@ -1,0 +1,8 @@
+namespace QuabeTix.CommonApp.Schema
+{
+    public enum ExchangeRateTypes
+    {
+        Accounting = 1,
+        Banking = 2,
+    }
+}

@@ -1,0 +1,8 @@
+namespace QuabeTix.CommonApp.Schema
+{
+    public enum EntityFieldsProtected
+    {
+        Active = 0,
+        schemaLocation
+    }
+}

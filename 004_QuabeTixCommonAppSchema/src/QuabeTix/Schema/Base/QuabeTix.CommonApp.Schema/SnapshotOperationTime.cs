@@ -1,0 +1,8 @@
+namespace QuabeTix.CommonApp.Schema
+{
+    public enum SnapshotOperationTime
+    {
+        Before = 0,
+        After
+    }
+}

@@ -1,0 +1,9 @@
+namespace QuabeTix.CommonApp.Schema
+{
+    public enum ConfigurationTypeEnum
+    {
+        Global = 1,
+        Application = 2,
+        User = 3
+    }
+}

@@ -1,0 +1,15 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [Serializable]
+    [DataContract]
+    public class CreateCertificateParams<T> : IdentityWorkParams
+    {
+        [DataMember]
+        public virtual List<T> Certificate { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using LanvoDor.Common.Base.Schema;
+using System;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonApp.Schema
+{
+    [Serializable]
+    [DataContract]
+    public class CreateCertificateResult<T>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuabeTix.CommonApp.Schema
+{
+    public class TagEntityFieldsExceptionConstants
+    {
+    }
+}

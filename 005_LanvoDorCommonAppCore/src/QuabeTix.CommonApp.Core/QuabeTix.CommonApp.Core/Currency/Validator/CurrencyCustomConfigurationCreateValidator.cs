@@ -1,0 +1,22 @@
+using LanvoDor.Common.Library.Public;
+using LanvoDor.Common.ManageException;
+using QuabeTix.CommonApp.Constants;
+using QuabeTix.CommonApp.Schema;
+using QuabeTix.CommonEntities.Schema;
+
+namespace QuabeTix.CommonApp.Currency.Validator
+{
+    public class CurrencyCustomConfigurationCreateValidator : CurrencyCustomConfigurationValidator
+    {
+        public CurrencyCustomConfigurationCreateValidator()
+        {
+        }
+
+        public void Validate(CurrencyCustomConfigValidatorCreateParams parameters)
+        {
+            ValidateBussinessRules(parameters.CurrencyConfigurations);
+            ValidateCurrency(parameters.CurrencyConfigurations, parameters.ActualCurrencies);
+            ValidateUniqueCurrencyInList(parameters.CurrencyConfigurations);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    [DataContract]
+    public class GetSnapshotSuscriptionByTypeResult : GetSnapshotSuscriptionResultBase
+    {
+    }
+}

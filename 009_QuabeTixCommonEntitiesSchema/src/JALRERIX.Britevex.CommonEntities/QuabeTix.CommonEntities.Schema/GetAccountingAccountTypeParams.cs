@@ -1,0 +1,15 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Linq.Expressions;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    [DataContract]
+    public class GetAccountingAccountTypeParams 
+    {
+        [DataMember]
+        public Expression<Func<AccountingAccountType, bool>> Expression { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    [DataContract]
+
+    public class GetByNameCultureParams
+    {
+        [DataMember]
+        public string name { get; set; }
+    }
+}

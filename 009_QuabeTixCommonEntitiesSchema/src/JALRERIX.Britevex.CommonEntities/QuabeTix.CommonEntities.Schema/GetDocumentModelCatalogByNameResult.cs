@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    [DataContract]
+    public class GetByNameDocumentModelCatalogResult
+    {
+        [DataMember]
+        public DocumentModelCatalog DocumentModel { get; set; }
+    }
+}

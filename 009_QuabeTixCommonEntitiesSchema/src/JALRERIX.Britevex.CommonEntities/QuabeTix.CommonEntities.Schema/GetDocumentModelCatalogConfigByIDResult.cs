@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    [DataContract]
+    public class GetByIDDocumentModelConfigResult
+    {
+        [DataMember]
+        public DocumentModelCatalogConfiguration DocumentModelCatalogConfiguration { get; set; }
+    }
+}

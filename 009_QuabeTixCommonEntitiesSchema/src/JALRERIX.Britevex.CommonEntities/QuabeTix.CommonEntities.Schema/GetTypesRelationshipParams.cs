@@ -1,0 +1,14 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System;
+using System.Linq.Expressions;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    [DataContract]
+    public class GetTypesRelationshipParams:IdentityWorkParams
+    {
+        [DataMember]
+        public Expression<Func<TypeRelationship, bool>> predicate { get; set; }
+    }
+}

@@ -1,0 +1,48 @@
+namespace QuabeTix.CommonEntities.Schema
+{
+    using LanvoDor.Common.ManageException;
+    using System;
+    using System.Runtime.Serialization;
+    using System.Reflection;
+    using LanvoDor.Common.Library.Public;
+
+    public class StateException : BaseException
+    {
+        public StateException()
+        { }
+
+        public StateException(string code, string message)
+            : base(code, message)
+        { }
+
+        public StateException(string code, string message, Exception innerException)
+            : base(code, message, innerException)
+        {
+        }
+
+        protected StateException(string code,
+            SerializationInfo info, StreamingContext context)
+            : base(code, info, context)
+        { }
+
+        public override string baseMessage
+        {
+            get { return "Ourrió un error en el componente de State"; }
+        }
+
+        public override BaseException getDefault(MethodBase methodBase, Exception innerException)
+        {
+            return new StateException(HashUtils.getHash(methodBase), baseMessage, innerException);
+        }
+
+        public override BaseException getDefault(MethodBase methodBase, string message)
+        {
+            return new StateException(HashUtils.getHash(methodBase), message);
+        }
+
+        public override BaseException getDefault(MethodBase methodBase)
+        {
+            return new StateException(HashUtils.getHash(methodBase), baseMessage);
+        }
+    }
+}

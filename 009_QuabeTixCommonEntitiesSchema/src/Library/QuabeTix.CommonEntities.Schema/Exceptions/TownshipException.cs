@@ -1,0 +1,48 @@
+namespace QuabeTix.CommonEntities.Schema
+{
+    using LanvoDor.Common.ManageException;
+    using System;
+    using System.Runtime.Serialization;
+    using System.Reflection;
+    using LanvoDor.Common.Library.Public;
+
+    public class TownshipException : BaseException
+    {
+        public TownshipException()
+        { }
+
+        public TownshipException(string code, string message)
+            : base(code, message)
+        { }
+
+        public TownshipException(string code, string message, Exception innerException)
+            : base(code, message, innerException)
+        {
+        }
+
+        protected TownshipException(string code,
+            SerializationInfo info, StreamingContext context)
+            : base(code, info, context)
+        { }
+
+        public override string baseMessage
+        {
+            get { return "Ourrió un error en el componente de Township"; }
+        }
+
+        public override BaseException getDefault(MethodBase methodBase, Exception innerException)
+        {
+            return new TownshipException(HashUtils.getHash(methodBase), baseMessage, innerException);
+        }
+
+        public override BaseException getDefault(MethodBase methodBase, string message)
+        {
+            return new TownshipException(HashUtils.getHash(methodBase), message);
+        }
+
+        public override BaseException getDefault(MethodBase methodBase)
+        {
+            return new TownshipException(HashUtils.getHash(methodBase), baseMessage);
+        }
+    }
+}

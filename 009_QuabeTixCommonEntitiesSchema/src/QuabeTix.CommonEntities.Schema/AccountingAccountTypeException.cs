@@ -1,0 +1,52 @@
+using System;
+using LanvoDor.Common.ManageException;
+using System.Reflection;
+using LanvoDor.Common.Library.Public;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    public class AccountingAccountTypeException: BaseException
+    {
+        public AccountingAccountTypeException() : base() { }
+
+        public AccountingAccountTypeException(string code, string message)
+            : base(code, message)
+        {
+
+        }
+
+        public AccountingAccountTypeException(string code, string message, Exception innerException)
+            : base(code, message, innerException)
+        {
+
+        }
+
+        protected AccountingAccountTypeException(string code, SerializationInfo info, StreamingContext context)
+            : base(code, info, context)
+        {
+
+        }
+
+        public override string baseMessage
+        {
+            get => "Ourrió un error en el componente de AccountingAccountType";
+        }
+
+        public override BaseException getDefault(MethodBase methodBase, Exception innerException)
+        {
+            return new AccountingAccountTypeException(HashUtils.getHash(methodBase), this.baseMessage, innerException);
+        }
+
+        public override BaseException getDefault(MethodBase methodBase, string message)
+        {
+            return new AccountingAccountTypeException(HashUtils.getHash(methodBase), message);
+        }
+
+        public override BaseException getDefault(MethodBase methodBase)
+        {
+            return new AccountingAccountTypeException(HashUtils.getHash(methodBase), this.baseMessage);
+        }
+
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using LanvoDor.Common.ManageException;
+using System.Reflection;
+using LanvoDor.Common.Library.Public;
+using System.Runtime.Serialization;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    public class CompanyTypeException: BaseException
+    {
+        public CompanyTypeException() : base() { }
+
+        public CompanyTypeException(string code, string message)
+            : base(code, message)
+        {
+
+        }
+
+        public CompanyTypeException(string code, string message, Exception innerException)
+            : base(code, message, innerException)
+        {
+
+        }
+
+        protected CompanyTypeException(string code, SerializationInfo info, StreamingContext context)
+            : base(code, info, context)
+        {
+
+        }
+
+        public override string baseMessage
+        {
+            get => "Ourrió un error en el componente de CompanyType";
+        }
+
+        public override BaseException getDefault(MethodBase methodBase, Exception innerException)
+        {
+            return new CompanyTypeException(HashUtils.getHash(methodBase), this.baseMessage, innerException);
+        }
+
+        public override BaseException getDefault(MethodBase methodBase, string message)
+        {
+            return new CompanyTypeException(HashUtils.getHash(methodBase), message);
+        }
+
+        public override BaseException getDefault(MethodBase methodBase)
+        {
+            return new CompanyTypeException(HashUtils.getHash(methodBase), this.baseMessage);
+        }
+
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+
+
+
+using System.Runtime.Serialization;
+
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class CreateAccountCatalogParams
+
+    {
+
+        [DataMember()]
+
+        public List<AccountingAccountCatalog> AccountCatalog { get; set; }
+    }
+}

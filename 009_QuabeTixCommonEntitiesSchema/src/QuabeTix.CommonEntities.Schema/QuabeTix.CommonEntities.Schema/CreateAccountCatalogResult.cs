@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class CreateAccountCatalogResult
+
+    {
+    }
+}

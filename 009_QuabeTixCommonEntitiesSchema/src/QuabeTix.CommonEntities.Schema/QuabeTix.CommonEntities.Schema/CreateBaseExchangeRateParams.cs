@@ -1,0 +1,27 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+
+using System.Collections.Generic;
+
+
+
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class CreateBaseExchangeRateParams : IdentityWorkParams
+
+    {
+
+        [DataMember()]
+
+        public List<BaseExchangeRate> ExchangeRate { get; set; }
+
+
+    }
+}

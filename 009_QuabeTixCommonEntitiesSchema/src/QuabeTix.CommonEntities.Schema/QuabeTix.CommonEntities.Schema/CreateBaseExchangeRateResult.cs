@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+
+
+
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class CreateBaseExchangeRateResult
+
+    {
+
+        [DataMember()]
+
+        public List<BaseExchangeRate> ExchangeRate { get; set; }
+
+
+    }
+}

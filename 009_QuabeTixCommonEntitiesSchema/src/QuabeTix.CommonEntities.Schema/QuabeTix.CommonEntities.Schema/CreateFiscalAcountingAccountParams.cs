@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+
+
+
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class CreateFiscalAcountingAccountParams
+
+    {
+
+        [DataMember()]
+
+        public List<FiscalAcountingAccount> FiscalAcountingAccount { get; set; }
+    }
+}

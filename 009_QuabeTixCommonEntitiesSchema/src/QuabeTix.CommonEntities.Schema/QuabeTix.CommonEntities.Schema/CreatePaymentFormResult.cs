@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class CreatePaymentFormResult
+
+    {
+
+    }
+}

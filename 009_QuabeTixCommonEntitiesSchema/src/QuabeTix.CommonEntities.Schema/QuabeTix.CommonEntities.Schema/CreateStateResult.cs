@@ -1,0 +1,12 @@
+namespace QuabeTix.CommonEntities.Schema
+{
+    using System.Collections.Generic;
+    using System.Runtime.Serialization;
+    /// <summary>
+    /// State List
+    /// </summary>
+    [DataContract()]
+    public class CreateStateResult
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    public class DeleteAccountCatalogResult
+
+    {
+
+
+
+    }
+}

@@ -1,0 +1,29 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+using System;
+
+using System.Collections.Generic;
+
+
+
+
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class DeleteCultureParams : IdentityWorkParams
+
+    {
+
+        [DataMember()]
+
+        public List<Guid> CultureIds { get; set; }
+
+
+    }
+}

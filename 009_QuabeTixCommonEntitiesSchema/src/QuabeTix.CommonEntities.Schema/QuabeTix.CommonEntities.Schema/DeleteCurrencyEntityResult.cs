@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class DeleteCurrencyEntityResult
+
+    {
+
+
+
+    }
+}

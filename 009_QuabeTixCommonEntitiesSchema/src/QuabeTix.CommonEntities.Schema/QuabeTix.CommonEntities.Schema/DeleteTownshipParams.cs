@@ -1,0 +1,27 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+using System;
+
+using System.Collections.Generic;
+
+
+
+
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class DeleteTownshipParams : IdentityWorkParams
+
+    {
+
+        [DataMember()]
+
+        public List<Guid> TownshipIds { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+namespace QuabeTix.CommonEntities.Schema
+{
+    using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+
+    using System.Runtime.Serialization;
+
+
+
+    [DataContract()]
+
+    public class GetAllBaseParams : IdentityWorkParams
+
+    {
+
+        [DataMember()]
+
+        public PagingParams paging { get; set; }
+
+        [DataMember()]
+
+        public bool IncludeDetail { get; set; }
+
+
+    }
+}

@@ -1,0 +1,23 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+
+
+
+
+
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class GetAllCultureParams
+
+    {
+
+        public PagingParams Paging { get; set; }
+    }
+}

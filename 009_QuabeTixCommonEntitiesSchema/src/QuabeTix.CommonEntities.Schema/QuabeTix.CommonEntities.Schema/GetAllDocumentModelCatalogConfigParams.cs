@@ -1,0 +1,25 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+
+
+
+
+
+using System.Runtime.Serialization;
+
+
+
+namespace QuabeTix.CommonEntities.Schema
+
+{
+    [DataContract()]
+
+    public class GetAllDocumentModelCatalogConfigParams
+
+    {
+
+        public PagingParams Paging { get; set; }
+
+
+    }
+}

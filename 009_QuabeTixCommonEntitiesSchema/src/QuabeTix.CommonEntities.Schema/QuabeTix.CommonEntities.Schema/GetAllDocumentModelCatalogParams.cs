@@ -1,0 +1,11 @@
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+using System.Runtime.Serialization;
+namespace QuabeTix.CommonEntities.Schema
+{
+    [DataContract()]
+    public class GetAllDocumentModelCatalogParams
+    {
+        [DataMember()]
+        public PagingParams Paging { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    /// <summary>
+    /// Clase que contiene los parámetros necesarios para consultar alguna CompoundTaxBase
+    /// </summary>
+    [DataContract]
+    public class GetCompoundTaxBaseParams : IdentityWorkParams
+    {
+        /// <summary>
+        /// SerializedExpression
+        /// </summary>
+        [DataMember]
+        public string SerializedExpression { get; set; }
+    }
+}

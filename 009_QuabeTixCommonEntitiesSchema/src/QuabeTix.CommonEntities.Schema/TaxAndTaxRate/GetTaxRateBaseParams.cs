@@ -1,0 +1,20 @@
+using System;
+using System.Linq.Expressions;
+using System.Runtime.Serialization;
+using LanvoDor.Common.Base.Schema.Parameters.Base;
+
+namespace QuabeTix.CommonEntities.Schema
+{
+    /// <summary>
+    /// Clase que contiene los parámetros necesarios para consultar alguna TaxRateBase
+    /// </summary>
+    [DataContract]
+    public class GetTaxRateBaseParams : IdentityWorkParams
+    {
+        /// <summary>
+        /// Expresión
+        /// </summary>
+        [DataMember]
+        public Expression<Func<TaxRateBase, bool>> Expression { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+namespace QuabeTix.CommonEntities.Schema
+{
+    using System;
+    using LanvoDor.Common.Base.Schema;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Runtime.Serialization;
+
+    [Serializable]
+    [DataContract]
+    public class TaxpayerSectors : CatalogEntity
+    {
+        #region DataMembers
+
+        #endregion
+
+        #region constructors
+
+        public TaxpayerSectors()
+
+        {
+
+        }
+
+        #endregion
+    }
+
+}

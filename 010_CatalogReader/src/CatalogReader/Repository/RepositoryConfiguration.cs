@@ -1,0 +1,7 @@
+namespace QuabeTix.CommonEntities.CatalogReader
+{
+    public class RepositoryConfiguration
+    {
+        public enum RepositoryType { Excel = 0, Azure = 1 }
+    }
+}
