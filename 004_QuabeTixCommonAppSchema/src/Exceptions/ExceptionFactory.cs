@@ -1,5 +1,4 @@
 using QuabeTix.CommonApp.Constants;
-using QuabeTix.CommonEntities.Schema.Enum;
 using System;
 using System.Collections.Generic;
 

@@ -19,7 +19,7 @@ namespace QuabeTix.CommonApp.Schema
         public CultureFieldRelationshipException(string code, string message, Exception innerException) : base(code, message, innerException) { }
         protected CultureFieldRelationshipException(string code, SerializationInfo info, StreamingContext context) : base(code, info, context) { }
 
-        public CultureFieldRelationshipException(Int32 errorCode, string code, string message, Exception innerException) : base(errorCode,code, message, innerException) { }
+        public CultureFieldRelationshipException(Int32 errorCode, string code, string message, Exception innerException = null) : base(errorCode,code, message, innerException) { }
         public override string baseMessage
         {
             get { return "Ourrió un error en el componente de CultureFieldRelationship"; }

@@ -18,7 +18,7 @@ namespace QuabeTix.CommonApp.Schema
         }
         public CurrencyCustomConfigurationException(string code, string message, Exception innerException) : base(code, message, innerException) { }
         protected CurrencyCustomConfigurationException(string code, SerializationInfo info, StreamingContext context) : base(code, info, context) { }
-        public CurrencyCustomConfigurationException(Int32 errorCode,string code, string message, Exception innerException) : base(errorCode,code, message, innerException) { }
+        public CurrencyCustomConfigurationException(Int32 errorCode,string code, string message, Exception innerException = null) : base(errorCode,code, message, innerException) { }
         public override string baseMessage
         {
             get { return "Ourrió un error en el componente de CurrencyCustomConfiguration"; }

@@ -27,7 +27,7 @@ namespace QuabeTix.CommonEntities.Schema
         {
 
         }
-        public CurrencyConfigurationException(int errorCode, string code, string message, Exception innerException)
+        public CurrencyConfigurationException(int errorCode, string code, string message, Exception innerException = null)
     : base(errorCode, code, message, innerException)
         {
         }

@@ -27,7 +27,7 @@ namespace QuabeTix.CommonEntities.Schema
         {
 
         }
-        public CurrencyEntityException(int errorCode, string code, string message, Exception innerException)
+        public CurrencyEntityException(int errorCode, string code, string message, Exception innerException = null)
     : base(errorCode, code, message, innerException)
         {
         }

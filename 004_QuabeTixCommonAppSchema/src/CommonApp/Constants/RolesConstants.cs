@@ -1,4 +1,3 @@
-using QuabeTix.CommonEntities.Schema.Models;
 
 namespace QuabeTix.CommonApp.Constants
 {

@@ -7,6 +7,8 @@ namespace QuabeTix.CommonEntities.CatalogReader
     {
         private IStaticRepository<T> repositoryAdapter = null;
 
+        public void Initialize() => Initialize(RepositoryConfiguration.RepositoryType.Excel);
+
         public void Initialize(RepositoryConfiguration.RepositoryType repoType)
         {
             repositoryAdapter = RepositoryFactory<T>.GetInstance(repoType) as IStaticRepository<T>;

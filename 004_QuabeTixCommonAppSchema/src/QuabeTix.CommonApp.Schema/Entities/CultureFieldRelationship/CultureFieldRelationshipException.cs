@@ -18,30 +18,30 @@ namespace QuabeTix.CommonApp.Schema
         protected static Dictionary<Guid, BaseException> dictionary = new Dictionary<Guid, BaseException>()
         {
             {
-                    Constants.CultureFieldRelationshipPolicyConstants.ID.IDRN,
+                    CommonApp.Constants.CultureFieldRelationshipPolicyConstants.ID.IDRN,
                     new CultureFieldRelationshipException(
                         CultureFieldRelationshipExceptionConstants.CODE_ERROR_CFR_ID, "", CultureFieldRelationshipExceptionConstants.MSG_ERROR_CFR_ID, null)
             },
 
             {
-                Constants.CultureFieldRelationshipPolicyConstants.Company.CompanyRN,
+                CommonApp.Constants.CultureFieldRelationshipPolicyConstants.Company.CompanyRN,
                 new CultureFieldRelationshipException(
                     CultureFieldRelationshipExceptionConstants.CODE_ERROR_CFR_COMPANY, "",  CultureFieldRelationshipExceptionConstants.MSG_ERROR_CFR_COMPANY ,null )
             },
 
             {
-                Constants.CultureFieldRelationshipPolicyConstants.InstanceID.InstanceIDRN,
+                CommonApp.Constants.CultureFieldRelationshipPolicyConstants.InstanceID.InstanceIDRN,
                  new CultureFieldRelationshipException(CultureFieldRelationshipExceptionConstants.CODE_ERROR_CFR_INSTANCE,  "",  CultureFieldRelationshipExceptionConstants.MSG_ERROR_CFR_INSTANCE ,null )
             },
             {
 
-                Constants.CultureFieldRelationshipPolicyConstants.User.UserRN,
+                CommonApp.Constants.CultureFieldRelationshipPolicyConstants.User.UserRN,
                 new CultureFieldRelationshipException(
                     CultureFieldRelationshipExceptionConstants.CODE_ERROR_CFR_USER, "", CultureFieldRelationshipExceptionConstants.MSG_ERROR_CFR_USER , null)
             },
 
             {
-                Constants.CultureFieldRelationshipPolicyConstants.ExternalID.ExternalIDRN,
+                CommonApp.Constants.CultureFieldRelationshipPolicyConstants.ExternalID.ExternalIDRN,
                 new CultureFieldRelationshipException(
                     CultureFieldRelationshipExceptionConstants.CODE_ERROR_CFR_EXTERNAL_ID, "",  CultureFieldRelationshipExceptionConstants.MSG_ERROR_CFR_EXTERNAL_ID ,null )
             }
@@ -49,7 +49,7 @@ namespace QuabeTix.CommonApp.Schema
             ,
 
               {
-                Constants.CultureFieldRelationshipPolicyConstants.Field.FieldRN,
+                CommonApp.Constants.CultureFieldRelationshipPolicyConstants.Field.FieldRN,
                 new CultureFieldRelationshipException(
                     CultureFieldRelationshipExceptionConstants.CODE_ERROR_CFR_FIELD, "",  CultureFieldRelationshipExceptionConstants.MSG_ERROR_CFR_FIELD ,null )
             }
@@ -58,7 +58,7 @@ namespace QuabeTix.CommonApp.Schema
 
             ,
             {
-                Constants.CultureFieldRelationshipPolicyConstants.Value.ValueRN,
+                CommonApp.Constants.CultureFieldRelationshipPolicyConstants.Value.ValueRN,
                 new CultureFieldRelationshipException(
                     CultureFieldRelationshipExceptionConstants.CODE_ERROR_CFR_VALUE, "", CultureFieldRelationshipExceptionConstants.MSG_ERROR_CFR_VALUE  , null)
             },

@@ -12,7 +12,7 @@ namespace QuabeTix.CommonApp.Schema
         public SuppliersException(string code, string message) : base(code, message) { }
         public SuppliersException(string code, string message, Exception innerException) : base(code, message, innerException) { }
         protected SuppliersException(string code, SerializationInfo info, StreamingContext context) : base(code, info, context) { }
-        public SuppliersException(int errorCode, string code, string message, Exception innerException) : base(errorCode, code, message, innerException) { }
+        public SuppliersException(int errorCode, string code, string message, Exception innerException = null) : base(errorCode, code, message, innerException) { }
         public override string baseMessage => "Ocurrió un error en el componente de PriceList";
         public override BaseException getDefault(MethodBase methodBase, Exception innerException) => new SuppliersException(HashUtils.getHash(methodBase), baseMessage, innerException);
         public override BaseException getDefault(MethodBase methodBase, string message) => new SuppliersException(HashUtils.getHash(methodBase), message);

@@ -1,0 +1,12 @@
+// Stand-in for the maker's LanvoDor.Common.ManageFile (file contract), not available anywhere.
+namespace LanvoDor.Common.ManageFile.Interface
+{
+    public interface IFile
+    {
+        string FileName { get; set; }
+
+        string Extension { get; set; }
+
+        string Data { get; set; }
+    }
+}
