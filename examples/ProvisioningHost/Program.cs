@@ -15,7 +15,3 @@ builder.Services.AddSingleton(new TelemetryClient(new TelemetryConfiguration { C
 var app = builder.Build();
 app.MapControllers();
 app.Run();
-
-public partial class Program
-{
-}
