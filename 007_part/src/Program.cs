@@ -195,7 +195,7 @@ namespace SqlManager
                 { 
                     is64 = "64";
                 }
-                object enm = Enum.Parse(sqlWmiManagementAssembly1.GetType("Microsoft.SqlServer.Management.Smo.Wmi.ProviderArchitecture"), is64);
+                dynamic enm = Enum.Parse(sqlWmiManagementAssembly1.GetType("Microsoft.SqlServer.Management.Smo.Wmi.ProviderArchitecture"), is64);
 
                 dynamic mc = mc2Ctor.Invoke(new object[] { });
 
@@ -247,7 +247,7 @@ namespace SqlManager
                 {
                     is64 = "64";
                 }
-                object enm = Enum.Parse(sqlWmiManagementAssembly1.GetType("Microsoft.SqlServer.Management.Smo.Wmi.ProviderArchitecture"), is64);
+                dynamic enm = Enum.Parse(sqlWmiManagementAssembly1.GetType("Microsoft.SqlServer.Management.Smo.Wmi.ProviderArchitecture"), is64);
 
                 //Create instance of ManagedComputer
                 dynamic MC = MCTmp.Invoke(new object[] { });
@@ -296,7 +296,7 @@ namespace SqlManager
                 {
                     is64 = "64";
                 }
-                object enm = Enum.Parse(sqlWmiManagementAssembly1.GetType("Microsoft.SqlServer.Management.Smo.Wmi.ProviderArchitecture"), is64);
+                dynamic enm = Enum.Parse(sqlWmiManagementAssembly1.GetType("Microsoft.SqlServer.Management.Smo.Wmi.ProviderArchitecture"), is64);
 
                 //Create instance of ManagedComputer
                 dynamic mc = mc2Ctor.Invoke(new object[] { });
@@ -368,7 +368,7 @@ namespace SqlManager
                 {
                     is64 = "64";
                 }
-                object enm = Enum.Parse(sqlWmiManagementAssembly1.GetType("Microsoft.SqlServer.Management.Smo.Wmi.ProviderArchitecture"), is64);
+                dynamic enm = Enum.Parse(sqlWmiManagementAssembly1.GetType("Microsoft.SqlServer.Management.Smo.Wmi.ProviderArchitecture"), is64);
 
                 //Create instance of ManagedComputer
                 dynamic mc = mc2Ctor.Invoke(new object[] { });
