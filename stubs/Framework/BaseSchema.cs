@@ -52,6 +52,9 @@ namespace LanvoDor.Common.Base.Schema
 
         [DataMember]
         public int StatusID { get; set; }
+
+        [DataMember]
+        public virtual Status Status { get; set; }
     }
 
     [Serializable]

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 namespace LanvoDor.Common.ManageException
 {
     [Serializable]
-    public class BaseException : Exception
+    public class BaseException : Exception, IBaseException
     {
         public BaseException() { }
 
@@ -48,6 +48,12 @@ namespace LanvoDor.Common.ManageException
         }
 
         public static void Throw<T>(T exception, string data) where T : Exception
+        {
+            exception.Data["data"] = data;
+            throw exception;
+        }
+
+        public static void Throw<T>(BaseException exception, string data) where T : BaseException
         {
             exception.Data["data"] = data;
             throw exception;

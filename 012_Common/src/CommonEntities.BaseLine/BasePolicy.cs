@@ -38,6 +38,14 @@ namespace QuabeTix.CommonEntities.BaseLine
             return eldoradoCoinPolicy;
         }
 
+        protected Policy CreatePolicy(string Name, string Description, Guid ExpressionName, string ExecutionExpression, string Version,
+           PolicyEnums.ExpressionType PType, bool Active, bool Mandatory)
+        {
+            Policy policy = CreatePolicy(Name, ExpressionName, Description, ExecutionExpression, Version, PType);
+            policy.Active = Active;
+            return policy;
+        }
+
         protected void FillPolicyBlob(Policy policies)
         {
             string blobfileContent = SerializerXml.SerializeObject(new List<Policy> { policies });

@@ -2,7 +2,6 @@ using LanvoDor.Common.Base.Schema.Parameters.Base;
 using LanvoDor.LocalStorage.Common;
 using LanvoDor.Storage.CommonEntities.Provider;
 using QuabeTix.CommonEntities.Schema;
-using QuabeTix.CommonEntities.Schema.Common;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 using System.Linq;

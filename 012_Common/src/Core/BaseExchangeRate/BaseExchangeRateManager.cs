@@ -3,7 +3,6 @@ using LanvoDor.Common.Base.Schema.Parameters.Base;
 using LanvoDor.LocalStorage.Common;
 using LanvoDor.Storage.CommonEntities.Provider;
 using QuabeTix.CommonEntities.Schema;
-using QuabeTix.CommonEntities.Schema.Common;
 using System;
 using System.Linq.Expressions;
 using System.Linq;

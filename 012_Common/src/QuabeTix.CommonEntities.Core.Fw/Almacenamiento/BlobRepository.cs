@@ -109,5 +109,10 @@ namespace QuabeTix.CommonEntities.Core
             return "";
         }
 
+        public string UploadByList<T>(System.Collections.Generic.IList<T> list, string containerName, string filename)
+        {
+            return new BlobExportManager(ConfigManager.GetValue("ReportFileStorageBlobConnectionString")).UploadByList(list, containerName, filename);
+        }
+
     }
 }

@@ -3,7 +3,7 @@ using LanvoDor.LocalStorage.Common;
 using LanvoDor.LocalStorage.ManageException;
 using QuabeTix.CommonEntities.Core;
 using QuabeTix.CommonEntities.CatalogReader;
-using QuabeTix.CommonEntities.CatalogReader.RepositoryConfiguration;
+using static QuabeTix.CommonEntities.CatalogReader.RepositoryConfiguration;
 using QuabeTix.CommonEntities.Schema;
 using QuabeTix.CommonEntities.Validator;
 using Serialize.Linq.Extensions;

@@ -58,10 +58,10 @@ namespace QuabeTix.CommonEntities.Core
 
             switch (search.CompanyType)
             {
-                case CompanyTypeEnum.Moral:
+                case CompanyTypeEnum.MORAL:
                     predicate = (e) => e.IsEmployerType == true;
                     break;
-                case CompanyTypeEnum.Physical:
+                case CompanyTypeEnum.FISICA:
                 default:
                     predicate = (e) => e.IsIndividualType == true;
                     break;
