@@ -16,3 +16,13 @@ namespace LanvoDor.CommonEntities.Schema { internal static class Placeholder { }
 namespace LanvoDor.CommonApp.Schema.Reports { internal static class Placeholder { } }
 namespace LanvoDor.CommonApp.Schema.Reports.Schema { internal static class Placeholder { } }
 namespace LanvoDor.CommonApp.Schema.Exception { internal static class Placeholder { } }
+namespace LanvoDor.Auth.Client { internal static class Placeholder { } }
+namespace LanvoDor.Auth.Schema { internal static class Placeholder { } }
+namespace LanvoDor.Auth.Schema.Result { internal static class Placeholder { } }
+namespace LanvoDor.Common.Base.Schema.Parameters { internal static class Placeholder { } }
+namespace LanvoDor.Common.Base.Schema.Results.Base { internal static class Placeholder { } }
+namespace LanvoDor.Common.Base.Schema.Knowledge { internal static class Placeholder { } }
+namespace LanvoDor.Common.Base.Schema.Request.Base { internal static class Placeholder { } }
+namespace LanvoDor.Common.Base.Schema.Response.Base { internal static class Placeholder { } }
+namespace Serialize.Linq.Serializers { internal static class Placeholder { } }
+namespace Serialize.Linq.Interfaces { internal static class Placeholder { } }

@@ -11,7 +11,7 @@ namespace LanvoDor.Common.Library.Public
     {
         public static string SerializeObject<T>(this T obj) => Newtonsoft.Json.JsonConvert.SerializeObject(obj);
 
-        public static T DeserializeObject<T>(string json) => Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
+        public static T DeserializeObject<T>(this string json) => Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
 
         public static string SerializeObjectNewtonsoft<T>(T obj) => Newtonsoft.Json.JsonConvert.SerializeObject(obj);
 

@@ -1,4 +1,4 @@
-using LanvoDor.CommonEntities.Core;
+using QuabeTix.CommonEntities.Core;
 using LanvoDor.Common.Base.Schema;
 using LanvoDor.Common.Base.Schema.Parameters.Base;
 using QuabeTix.CommonEntities.Schema;

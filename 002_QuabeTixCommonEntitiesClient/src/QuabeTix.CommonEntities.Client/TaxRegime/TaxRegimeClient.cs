@@ -41,7 +41,7 @@ namespace QuabeTix.CommonEntities.Client
                 Name = "Ex659c5428eda949d3a02dcaf3a4d4a6f4",
                 Code = "Ex5",
                 IsIndividualType = true,
-                IsIndividualType = false,
+                IsEmployerType = false,
                 StatusID = 1
             };
         }

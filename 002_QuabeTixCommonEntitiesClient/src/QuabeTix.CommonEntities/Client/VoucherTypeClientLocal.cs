@@ -4,7 +4,7 @@ using System;
 using System.Linq.Expressions;
 using LanvoDor.Common.Proxy;
 using LanvoDor.Common.Library.Public;
-using LanvoDor.CommonEntities.Core;
+using QuabeTix.CommonEntities.Core;
 using QuabeTix.CommonEntities.Schema;
 
 #endregion

@@ -4,7 +4,7 @@ using LanvoDor.Common.Config;
 using LanvoDor.Common.Library.Public;
 using LanvoDor.Common.Proxy;
 using QuabeTix.CommonEntities.Schema;
-using static QuabeTix.CommonEntities.Schema.DocumentTypeService;
+using static QuabeTix.CommonEntities.Constants.DocumentTypeServiceConstants;
 using System;
 using System.Linq.Expressions;
 using LanvoDor.Common.Base.Schema.Parameters.Base;
