@@ -1,6 +1,6 @@
 // Stand-in for the maker's policy engine LanvoDor.Security.Policy (schema and client evaluator), not available anywhere.
 // A policy file is the XmlSerializer form of List<Policy>; each policy's Expression is a C# boolean expression over the
-// object named by its alias, evaluated with DynamicExpresso ("True" = the rule is broken).
+// object named by its alias, evaluated with DynamicExpresso, late-bound ("True" = the rule is broken).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -82,9 +82,10 @@ namespace LanvoDor.Security.Policy.Client
             using (var reader = new StringReader(policyFileContent))
                 policies = (List<Schema.Policy>)new XmlSerializer(typeof(List<Schema.Policy>)).Deserialize(reader);
 
-            var interpreter = new Interpreter().Reference(typeof(Regex));
+            // Late binding gives the C# meaning to forms such as "guidValue == null" (false), as the policies are written.
+            var interpreter = new Interpreter(InterpreterOptions.Default | InterpreterOptions.LateBindObject).Reference(typeof(Regex));
             foreach (var required in objects)
-                interpreter.SetVariable(required.TypeNameOptional, required.Object, required.Object.GetType());
+                interpreter.SetVariable(required.TypeNameOptional, required.Object, typeof(object));
 
             var results = new List<ObjectToReturn>();
             Evaluate(interpreter, policies, results);
@@ -96,7 +97,7 @@ namespace LanvoDor.Security.Policy.Client
             foreach (var policy in policies ?? new List<Schema.Policy>())
             {
                 if (policy.Active && !string.IsNullOrWhiteSpace(policy.Expression))
-                    results.Add(new ObjectToReturn { PolicyID = policy.ID, ResultToReturn = interpreter.Eval<bool>(policy.Expression) });
+                    results.Add(new ObjectToReturn { PolicyID = policy.ID, ResultToReturn = Convert.ToBoolean(interpreter.Eval(policy.Expression)) });
                 Evaluate(interpreter, policy.PoliciesList, results);
             }
         }

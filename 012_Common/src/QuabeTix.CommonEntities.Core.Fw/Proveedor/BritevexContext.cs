@@ -78,6 +78,7 @@ namespace LanvoDor.Storage.CommonEntities.Provider
         public DbSet<EfosEntity> EfosEntity { get; set; }
         public DbSet<EfosTotals> EfosTotals { get; set; }
         public DbSet<INPC> INPC { get; set; }
+        public DbSet<DocumentModelCatalogConfiguration> DocumentModelCatalogConfiguration { get; set; }
     public string PluginID
         {
             get { return "5BC55283-DD0E-47E0-BE80-45AB8A62A999"; }
