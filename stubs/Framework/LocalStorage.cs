@@ -72,8 +72,12 @@ namespace LanvoDor.LocalStorage
                 throw new LocalStorageException("No se especificó en configuración LocalStorageConnectionString.", 201);
             lock (created)
             {
-                if (created.Add(typeof(TContext).FullName + "|" + ConnectionString))
+                string key = typeof(TContext).FullName + "|" + ConnectionString;
+                if (!created.Contains(key))
+                {
                     using (TContext context = NewContext()) CreateSchema(context);
+                    created.Add(key);
+                }
             }
         }
 
