@@ -865,7 +865,7 @@ namespace LanvoDor.CommonApp.Core
         {
             string user = string.Empty, password = string.Empty, autorizationHeader = string.Empty;
             try {
-                TagRelationTokenKeyConstants.GetUserAndPassword(tokenKey, ref user, ref password);
+                TagRelationTokenKeyConstants.GetUserAndPassword(tokenKey, out user, out password);
                 var serviceCredentials = new ServiceCredential()
                 {
                     Name = user,

@@ -35,6 +35,9 @@ namespace LanvoDor.Common.Base.Schema
 
         [DataMember]
         public Guid user { get; set; }
+
+        [DataMember]
+        public DateTime? DeleteDate { get; set; }
     }
 
     [Serializable]
@@ -51,13 +54,21 @@ namespace LanvoDor.Common.Base.Schema
         public DateTime CreationDate { get; set; }
 
         [DataMember]
+        public DateTime? DeleteDate { get; set; }
+
+        [DataMember]
         public int StatusID { get; set; }
     }
 
     [Serializable]
     [DataContract]
-    public abstract class IdentityCatalogEntity : CatalogEntity
+    public abstract class IdentityCatalogEntity : CatalogEntity, ICompanyData
     {
+        [DataMember]
+        public Guid company { get; set; }
+
+        [DataMember]
+        public Guid user { get; set; }
     }
 
     [Serializable]
@@ -93,16 +104,38 @@ namespace LanvoDor.Common.Base.Schema.Parameters.Base
     {
         [DataMember]
         public Guid IdentityWorkID { get; set; }
+
+        [DataMember]
+        public Guid ResourceID { get; set; }
     }
 
     [Serializable]
     [DataContract]
     public class PagingParams
     {
+        public PagingParams() { }
+
+        public PagingParams(int pageSize, int pageNumber = 1, System.Collections.Generic.List<OrderParams> orderParams = null)
+        {
+            PageSize = pageSize;
+            PageNumber = pageNumber;
+            OrderParams = orderParams;
+        }
+
         [DataMember]
         public int PageNumber { get; set; }
 
         [DataMember]
         public int PageSize { get; set; }
+
+        [DataMember]
+        public System.Collections.Generic.IList<OrderParams> OrderParams { get; set; }
+    }
+
+    /// <summary>An order of the results (the callers only pass it on).</summary>
+    [Serializable]
+    [DataContract]
+    public class OrderParams
+    {
     }
 }

@@ -5,6 +5,11 @@ namespace QuabeTix.CommonApp.Validator
 
     public partial class CertificateValidator<T> : BaseValidator<T> where T : BaseCertificate
     {
+        protected override BaseException GetExceptionFromPolicyId(System.Guid policyId)
+        {
+            return QuabeTix.CommonApp.Schema.Exceptions.ExceptionFactory.GetExceptionByPolicyId(policyId);
+        }
+
         private static void ValidateMandatoryFields(ValidateCertificateParams<T> parameters)
         {
         }

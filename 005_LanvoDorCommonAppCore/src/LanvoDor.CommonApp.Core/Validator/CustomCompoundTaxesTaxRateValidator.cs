@@ -12,6 +12,11 @@ namespace QuabeTix.CommonApp.Validator
 
     public partial class CustomCompoundTaxesTaxRateValidator : BaseValidator<BaseCustomCompoundTaxesTaxRate>
     {
+        protected override BaseException GetExceptionFromPolicyId(System.Guid policyId)
+        {
+            return ExceptionFactory.GetExceptionByPolicyId(policyId);
+        }
+
         private void ValidateMandatoryFields(ValidateCustomCompoundTaxesTaxRateParams parameters)
         {
             // Validate all fields are not null

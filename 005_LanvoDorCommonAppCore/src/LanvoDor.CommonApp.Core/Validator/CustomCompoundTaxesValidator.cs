@@ -12,6 +12,11 @@ namespace QuabeTix.CommonApp.Validator
 
     public partial class CustomCompoundTaxesValidator : BaseValidator<BaseCustomCompoundTaxes>
     {
+        protected override BaseException GetExceptionFromPolicyId(System.Guid policyId)
+        {
+            return ExceptionFactory.GetExceptionByPolicyId(policyId);
+        }
+
         private void ValidateMandatoryFields(ValidateCustomCompoundTaxesParams parameters)
         {
             // Validate all fields are not null

@@ -7,6 +7,11 @@ namespace QuabeTix.CommonApp.Validator
 
     public partial class CustomDocumentTypeValidator<T> : BaseValidator<T> where T : CustomDocumentTypeBase
     {
+        protected override BaseException GetExceptionFromPolicyId(System.Guid policyId)
+        {
+            return QuabeTix.CommonApp.Schema.Exceptions.ExceptionFactory.GetExceptionByPolicyId(policyId);
+        }
+
         private static void ValidateMandatoryFields(ValidateCustomDocumentTypeParams<T> parameters)
         {
         }

@@ -7,6 +7,11 @@ namespace QuabeTix.CommonApp.Validator
 {
     public class UnitOfMeasureValidator<T> : BaseValidator<T> where T : UnitOfMeasureBase
     {
+        protected override BaseException GetExceptionFromPolicyId(System.Guid policyId)
+        {
+            return QuabeTix.CommonApp.Schema.Exceptions.ExceptionFactory.GetExceptionByPolicyId(policyId);
+        }
+
         #region Private methods
         private static void ValidateMandatoryFields(ValidateUnitOfMeasureParams<T> parameters)
         {

@@ -369,7 +369,7 @@ namespace LanvoDor.CommonApp.Core
 
             Supplier existingSupplier = await GetExistingSupplierAsync(supplierToCreate.RFC, supplierToCreate.Name, supplierToCreateParam.IdentityWorkID, supplierToCreateParam.InstanceID);
             if (existingSupplier != null)
-                return new CreateIfNotExistsSupplierResult(isCreated: false, existingSupplier: existingSupplier);
+                return new CreateIfNotExistsSupplierResult(created: false, existingSupplier: existingSupplier);
 
             supplierToCreate.Code = 0;
             supplierToCreate.Name = supplierToCreate.Name.Length > 0 && supplierToCreate.Name.Length > 200 ? supplierToCreate.Name.Substring(0, 200) : supplierToCreate.Name;
@@ -380,7 +380,7 @@ namespace LanvoDor.CommonApp.Core
             {
                 await this.CreateAsync(toCreate, supplierToCreateParam.IdentityWorkID);
                 AfterCreate(toCreate, supplierToCreateParam.IdentityWorkID, supplierToCreateParam.InstanceID);
-                return new CreateIfNotExistsSupplierResult(isCreated: true, existingSupplier: null);
+                return new CreateIfNotExistsSupplierResult(created: true, existingSupplier: null);
             }
             catch (LocalStorageException localStorageException)
             {
@@ -657,7 +657,7 @@ namespace LanvoDor.CommonApp.Core
 
         private void SupplierThirdPartyTypeForeingDefaultValues(ref Supplier supplier)
         {
-            if (supplier.ThirdPartyTypeID != ((int)ThirdPartyTypeEnum.Extranjero).ToString())
+            if (supplier.ThirdPartyTypeID != ((int)ThirdPartyTypeEnum.Foreign).ToString())
             {
                 supplier.IdFiscalNumber = string.Empty;
                 supplier.ForeignName = string.Empty;

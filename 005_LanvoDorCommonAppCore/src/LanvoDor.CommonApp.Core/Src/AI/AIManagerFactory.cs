@@ -9,7 +9,7 @@ namespace LanvoDor.CommonApp.Core
         {
             switch (api)
             {
-                case APIAI.API_AI:
+                case APIAI.Google:
                     return APIAIManager.Instance;
                 default:                    
                     return APIAIManager.Instance;

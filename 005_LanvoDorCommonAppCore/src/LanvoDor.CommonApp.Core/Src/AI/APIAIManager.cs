@@ -51,7 +51,7 @@ namespace LanvoDor.CommonApp.Core
             switch (agent)
             {
 
-                case ComandAgentEnum.BRITEVEX:
+                case ComandAgentEnum.Accounting:
                     strToken = "YOUR_API_AI_CLIENT_TOKEN";
                     break;
             }

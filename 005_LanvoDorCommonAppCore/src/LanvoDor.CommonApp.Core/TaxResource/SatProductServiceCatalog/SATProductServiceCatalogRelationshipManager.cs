@@ -4,7 +4,6 @@ using LanvoDor.LocalStorage.Common;
 using LanvoDor.LocalStorage.Schema;
 using LanvoDor.Storage.CommonApp.Provider;
 using QuabeTix.CommonApp.Schema;
-using QuabeTix.CommonApp.Schema.V1;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -101,7 +100,7 @@ namespace LanvoDor.CommonApp.Core
 					{
 						ManagerException.Throw<SATProductServiceCatalogException>(MethodInfo.GetCurrentMethod(),
 						"La relación que intenta guardar ya existe.",
-						(int)SATProductServiceCatalogErrorCode.REST_ERROR_SATPRODUCTSERVICECATALOG_RELATIONSHIP_ALREADY_EXIST);
+						SATProductServiceCatalogExceptionConstants.CODE_ERROR_SATPRODUCTSERVICE_CATALOGRELATIONSHIP_EXISTING_ONE);
 					}
 
 					throw e;

@@ -323,9 +323,9 @@ namespace LanvoDor.CommonApp.Core
         {
             BaseException exception = new ExchangeRateException(
                                                                  errorCode: errorCode,
-                                                                 errorData: string.Empty,
-                                                                 userMessage: message,
-                                                                 baseException: null
+                                                                 code: string.Empty,
+                                                                 message: message,
+                                                                 innerException: null
                                                              );
             ManagerException.Throw<TException>(exception as ExchangeRateException, JsonSerializer.SerializeObject<T>(data));
         }
