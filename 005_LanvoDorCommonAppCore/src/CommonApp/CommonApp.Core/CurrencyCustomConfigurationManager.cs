@@ -99,7 +99,7 @@ namespace LanvoDor.CommonApp.Core
             GetAllCurrencyCustomOrDefaultResult result = new GetAllCurrencyCustomOrDefaultResult();
             result.CurrencyConfigurationOrDefault = new List<CurrencyConfigurationOrDefault>();
 
-            CurrencyConfigurationClient configClient = new CurrencyConfigurationClient(String.Empty, ClientConfiguration.ClientAdapter.Tcp);
+            CurrencyConfigurationClient configClient = new CurrencyConfigurationClient(String.Empty, ClientConfiguration.ClientAdapter.Internal);
             // Getting the default currency configurations
             var configurations = configClient.GetAll(new PagingParams() {PageSize = pageSize, PageNumber =  pageNumber});
 
@@ -177,7 +177,7 @@ namespace LanvoDor.CommonApp.Core
 
             var middleResult = await repository.FindAsync(currencyCustomGetParams.ExpressionToFind, null, 0, 0, null, currencyCustomGetParams.CompanyId);
 
-            CurrencyConfigurationClient configClient = new CurrencyConfigurationClient(String.Empty, ClientConfiguration.ClientAdapter.Tcp);
+            CurrencyConfigurationClient configClient = new CurrencyConfigurationClient(String.Empty, ClientConfiguration.ClientAdapter.Internal);
             var configurations = configClient.GetAll(new PagingParams() { PageSize = pageSize, PageNumber = pageNumber });
 
             Dictionary<Guid, CurrencyCustomConfiguration> customDictionary = middleResult.ToDictionary(x => x.CurrencyEntityID, x => x);
@@ -248,7 +248,7 @@ namespace LanvoDor.CommonApp.Core
 
             if (resultSet.CurrencyCustomConfiguration == null)
             {
-                CurrencyConfigurationClient configClient = new CurrencyConfigurationClient(String.Empty, ClientConfiguration.ClientAdapter.Tcp);
+                CurrencyConfigurationClient configClient = new CurrencyConfigurationClient(String.Empty, ClientConfiguration.ClientAdapter.Internal);
                 Guid ID = getCustomByPrimaryKeyOrDefaultParams.CurrencyId;
                 var config = configClient.Get(x => x.CurrencyEntityID == ID);
                 if(config != null && config.CurrencyConfiguration.Count > 0)
@@ -467,7 +467,7 @@ namespace LanvoDor.CommonApp.Core
         /// <returns></returns>
         private bool FindCurrency(Guid currencyId)
         {
-            CurrencyEntityClient client = new CurrencyEntityClient(String.Empty, ClientConfiguration.ClientAdapter.Tcp);
+            CurrencyEntityClient client = new CurrencyEntityClient(String.Empty, ClientConfiguration.ClientAdapter.Internal);
             var resultSet = client.Get(x => x.ID == currencyId);
             return resultSet.CurrencyEntity.Any();
         }
@@ -483,7 +483,7 @@ namespace LanvoDor.CommonApp.Core
 
         private List<CurrencyEntity> GetAllCurrencies()
         {
-            CurrencyConfigurationClient configClient = new CurrencyConfigurationClient(String.Empty, ClientConfiguration.ClientAdapter.Tcp);
+            CurrencyConfigurationClient configClient = new CurrencyConfigurationClient(String.Empty, ClientConfiguration.ClientAdapter.Internal);
             var configurations = configClient.GetAll(new PagingParams() { PageSize = pageSize, PageNumber = pageNumber });
             return configurations.CurrencyConfiguration.Select(x => x.Currency).ToList();
         }
@@ -492,7 +492,7 @@ namespace LanvoDor.CommonApp.Core
         {
             if (entities == null || entities.Count == 0) return;
 
-            CurrencyEntityClient client = new CurrencyEntityClient(String.Empty, ClientConfiguration.ClientAdapter.Tcp);
+            CurrencyEntityClient client = new CurrencyEntityClient(String.Empty, ClientConfiguration.ClientAdapter.Internal);
             IDictionary<Guid, CurrencyEntity> entityDictionary = FindRelatedData(entities.ConvertAll(x => x.CurrencyEntityID), client);
             foreach (CurrencyCustomConfiguration entity in entities)
             {

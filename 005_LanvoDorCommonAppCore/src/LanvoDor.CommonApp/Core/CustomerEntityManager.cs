@@ -55,10 +55,10 @@ namespace LanvoDor.CommonApp.Core
             _addressManager = AddressBaseManager.Instance;
             _accountSegmentManager = CommonAppAccountSegmentManager.Instance;
             var urlService = string.Empty;
-            _currencyClient = new CurrencyClient(urlService, ClientConfiguration.ClientAdapter.WebService);
-            _invoicePurposeClient = new InvoicePurposeClient(urlService, ClientConfiguration.ClientAdapter.WebService);
-            _paymentMethodClient = new PaymentMethodClient(urlService, ClientConfiguration.ClientAdapter.WebService);
-            _paymentFormClient = new PaymentFormClient(urlService, ClientConfiguration.ClientAdapter.WebService);
+            _currencyClient = new CurrencyClient(urlService, ClientConfiguration.ClientAdapter.Local);
+            _invoicePurposeClient = new InvoicePurposeClient(urlService, ClientConfiguration.ClientAdapter.Local);
+            _paymentMethodClient = new PaymentMethodClient(urlService, ClientConfiguration.ClientAdapter.Local);
+            _paymentFormClient = new PaymentFormClient(urlService, ClientConfiguration.ClientAdapter.Local);
         }
 
         /// <summary>

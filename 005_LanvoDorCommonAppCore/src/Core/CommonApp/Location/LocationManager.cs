@@ -22,19 +22,19 @@ namespace LanvoDor.CommonApp.Core
         public LocationManager()
         {
             _zipPostalClient = new ZipPostalClient(String.Empty,
-                ClientConfiguration.ClientAdapter.Internal);
+                ClientConfiguration.ClientAdapter.Local);
             
             _townshipClient = new TownshipClient(String.Empty,
-                ClientConfiguration.ClientAdapter.Internal);
+                ClientConfiguration.ClientAdapter.Local);
 
             _stateClient = new StateClient(String.Empty,
-                ClientConfiguration.ClientAdapter.Internal);
+                ClientConfiguration.ClientAdapter.Local);
 
             _localityClient = new LocalityClient(String.Empty,
-                ClientConfiguration.ClientAdapter.Internal);
+                ClientConfiguration.ClientAdapter.Local);
 
             _delegationClient = new DelegationClient(String.Empty,
-                ClientConfiguration.ClientAdapter.Internal);
+                ClientConfiguration.ClientAdapter.Local);
         }
         public LocationResult GetByZipCode(String zipCode) {
             LocationResult result = new LocationResult();
