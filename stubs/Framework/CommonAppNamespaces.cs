@@ -12,3 +12,4 @@ namespace LanvoDor.Common.Base.Entity { internal static class Placeholder { } }
 namespace LanvoDor.Common.Library.Public.Linq { internal static class Placeholder { } }
 namespace LanvoDor.CommonEntities.Client.Extensions { internal static class Placeholder { } }
 namespace LanvoDor.CommonEntities.Client.Parameters { internal static class Placeholder { } }
+namespace LanvoDor.Common.Proxy.Base { internal static class Placeholder { } }

@@ -18,7 +18,7 @@ namespace LanvoDor.CommonApp.Core
             var parameter = Expression.Parameter(typeof(T), "e");
             outerExpression = Expression.Lambda<Func<T, bool>>(Expression.Equal(Expression.Property(parameter, typeof(IInstanceData<Guid>).GetProperty("InstanceID")), Expression.Constant(instanceId, typeof(Guid))), parameter);
             
-            resultExpression = ExpressionLambda.Utility.And(localExpression, outerExpression);
+            resultExpression = LanvoDor.Common.Library.Public.ExpressionLambda.Utility.And(localExpression, outerExpression);
             var node = resultExpression.ToExpressionNode();
             var json = JsonSerializer.SerializeObjectNewtonsoft<ExpressionNode>(node);
             return json;
