@@ -58,7 +58,7 @@ namespace LanvoDor.CommonApp.Core
             ValidateParamsGet(searchParams);
 
             List<BaseCustomCompoundTaxesTaxRate> listCustomCompoundTaxesTaxRate
-                = Find(searchParams.Expression, includesGet: includesGet, identityWorkID: searchParams.IdentityWorkID);
+                = Find(searchParams.Expression, objectsToInclude: includesGet, identityWorkID: searchParams.IdentityWorkID);
 
             return new GetBaseCustomCompoundTaxesTaxRateResult()
             {
@@ -73,7 +73,7 @@ namespace LanvoDor.CommonApp.Core
                    && searchParams.CustomCompoundTaxesIDs.Contains(taxes.CustomCompoundTaxesID);
 
             List<BaseCustomCompoundTaxesTaxRate> listCustomCompoundTaxesTaxRate
-                = Find(expression, includesGet: includesGet, identityWorkID: searchParams.IdentityWorkID);
+                = Find(expression, objectsToInclude: includesGet, identityWorkID: searchParams.IdentityWorkID);
 
             return new GetBaseCustomCompoundTaxesTaxRateResult()
             {
