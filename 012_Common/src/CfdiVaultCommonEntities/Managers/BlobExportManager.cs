@@ -34,7 +34,7 @@ namespace QuabeTix.CommonEntities.Core
                     CloudBlockBlob blockBlob = container.GetBlockBlobReference(filename);
                     if (blockBlob.ExistsAsync().Result)
                     {
-                        blockBlob.DeleteAsync();
+                        blockBlob.DeleteAsync().Wait();
                         return;
                     }
                 }
