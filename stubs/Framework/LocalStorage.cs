@@ -41,9 +41,13 @@ namespace LanvoDor.LocalStorage
 
         List<TEntity> Find<TEntity>(Expression<Func<TEntity, bool>> expression, string[] objectsToInclude, Guid identityWorkID) where TEntity : class;
 
+        List<TEntity> Find<TEntity>(Expression<Func<TEntity, bool>> expression, string[] objectsToInclude) where TEntity : class;
+
         List<T> FindAll(string[] objectsToInclude = null, int pageNumber = 0, int pageSize = 0, string orderParams = null, Guid identityWorkID = default(Guid));
 
         Task<List<T>> FindAsync(Expression<Func<T, bool>> expression, int maxDocuments = 0);
+
+        Task<List<T>> FindAsync(Expression<Func<T, bool>> expression, string[] objectsToInclude = null, int pageNumber = 0, int pageSize = 0, string orderParams = null, Guid identityWorkID = default(Guid));
 
         T GetById(Guid id, string[] objectsToInclude = null);
 
@@ -126,6 +130,9 @@ namespace LanvoDor.LocalStorage
         public List<TEntity> Find<TEntity>(Expression<Func<TEntity, bool>> expression, string[] objectsToInclude, Guid identityWorkID) where TEntity : class
             => Find(expression, objectsToInclude, 0, 0, null, identityWorkID);
 
+        public List<TEntity> Find<TEntity>(Expression<Func<TEntity, bool>> expression, string[] objectsToInclude) where TEntity : class
+            => Find(expression, objectsToInclude, 0, 0, null, default(Guid));
+
         public List<T> Find(Expression<Func<T, bool>> expression, string[] objectsToInclude = null, int pageNumber = 0, int pageSize = 0, string orderParams = null, Guid identityWorkID = default(Guid))
             => Find<T>(expression, objectsToInclude, pageNumber, pageSize, orderParams, identityWorkID);
 
@@ -144,6 +151,9 @@ namespace LanvoDor.LocalStorage
                 return await query.ToListAsync();
             }
         }
+
+        public Task<List<T>> FindAsync(Expression<Func<T, bool>> expression, string[] objectsToInclude = null, int pageNumber = 0, int pageSize = 0, string orderParams = null, Guid identityWorkID = default(Guid))
+            => Task.Run(() => Find(expression, objectsToInclude, pageNumber, pageSize, orderParams, identityWorkID));
 
         public T GetById(Guid id, string[] objectsToInclude = null)
         {
@@ -212,15 +222,40 @@ namespace LanvoDor.LocalStorage.Common
 
         private string connectionString;
 
-        protected void InitializeContext<TContext>(string connectionString = null) where TContext : DbContext
+        /// <summary>The repository of T in TContext on the database of the setting; a context handed in is not used (each operation makes its own).</summary>
+        protected void InitializeContext<TContext>(TContext context = null) where TContext : DbContext
         {
-            var local = new LanvoDor.LocalStorage.LocalRepository<T, TContext>(connectionString);
+            var local = new LanvoDor.LocalStorage.LocalRepository<T, TContext>(null);
             this.connectionString = local.ConnectionString;
             repository = local;
         }
 
         /// <summary>A new (closed) connection to the database of the manager.</summary>
         protected DbConnection GetConnection() => new SqliteConnection(connectionString ?? ConfigManager.GetValue("LocalStorageConnectionString"));
+
+        /// <summary>A SQL Server connection for the raw SQL paths (SQL-Server-only: they fail on the SQLite database).</summary>
+        protected System.Data.SqlClient.SqlConnection GetConnection(Guid identityWorkID) => new System.Data.SqlClient.SqlConnection(connectionString);
+
+        public List<T> Find(Expression<Func<T, bool>> expression, PagingParams paging = null, List<OrderParams> orderParams = null, string[] objectsToInclude = null, Guid identityWorkID = default(Guid))
+            => repository.Find(expression, objectsToInclude, paging?.PageNumber ?? 0, paging?.PageSize ?? 0, null, identityWorkID);
+
+        public List<T> Find(Expression<Func<T, bool>> expression, int page, int limit, Guid identityWorkID = default(Guid))
+            => repository.Find(expression, null, page, limit, null, identityWorkID);
+
+        public Task<List<T>> FindAsync(Expression<Func<T, bool>> expression, PagingParams paging = null, List<OrderParams> orderParams = null, string[] objectsToInclude = null, Guid identityWorkID = default(Guid))
+            => repository.FindAsync(expression, objectsToInclude, paging?.PageNumber ?? 0, paging?.PageSize ?? 0, null, identityWorkID);
+
+        public int GetCount(Expression<Func<T, bool>> expression, string[] objectsToInclude = null, Guid identityWorkID = default(Guid))
+            => repository.Find(expression, objectsToInclude, identityWorkID).Count;
+
+        public virtual List<T> GetById(List<Guid> IdEntity, string[] objectsToInclude = null, Guid identityWorkID = default(Guid))
+            => IdEntity.Select(id => repository.GetById(id, objectsToInclude)).Where(e => e != null).ToList();
+
+        public virtual Task CreateAsync(List<T> objectsToCreate, Guid identityWorkID = default(Guid)) => Task.Run(() => Create(objectsToCreate, identityWorkID));
+
+        public virtual Task UpdateAsync(List<T> objectsToUpdate, Guid identityWorkID = default(Guid)) => Task.Run(() => Update(objectsToUpdate, identityWorkID));
+
+        public virtual Task DeleteAsync(List<Guid> IdEntity, Guid identityWorkID = default(Guid)) => Task.Run(() => Delete(IdEntity, identityWorkID));
 
         protected virtual string GetRepositoryName() => typeof(T).Name + "Repository";
 

@@ -1,13 +1,19 @@
 // Stand-in for the maker's LanvoDor.Common.Proxy (calls to the platform's REST services), not available anywhere:
-// a real HTTP POST of the parameters as JSON, with the caller's Authorization header; the answer's body is returned.
+// a real HTTP POST of the parameters as JSON (or a GET when asked), with the caller's Authorization header; the answer's body is returned.
 using System;
 using System.Net.Http;
 using System.Text;
 
 namespace LanvoDor.Common.Proxy
 {
+    public enum Format { Json }
+
+    public enum RestMethod { Post, Get }
+
     public class CallServiceParams
     {
+        public CallServiceParams() { }
+
         public CallServiceParams(string authorizationHeader, Uri requestUri, Guid transactionID = default(Guid), params object[] parameters)
         {
             AuthorizationHeader = authorizationHeader;
@@ -23,20 +29,26 @@ namespace LanvoDor.Common.Proxy
         public Guid TransactionID { get; set; }
 
         public object[] Parameters { get; set; }
+
+        public Format Format { get; set; }
+
+        public RestMethod RestMethod { get; set; }
     }
 
     public static class ServiceHelper
     {
         private static readonly HttpClient client = new HttpClient();
 
-        /// <summary>POSTs the parameters (one object, or the array of them) and returns the body of the answer.</summary>
+        /// <summary>POSTs the parameters (one object, or the array of them), or GETs the URI, and returns the body of the answer.</summary>
         public static string CallRestService(CallServiceParams callServiceParams)
         {
             object body = callServiceParams.Parameters == null || callServiceParams.Parameters.Length == 0 ? null
                 : callServiceParams.Parameters.Length == 1 ? callServiceParams.Parameters[0] : callServiceParams.Parameters;
-            using (var request = new HttpRequestMessage(HttpMethod.Post, callServiceParams.RequestUri))
+            bool get = callServiceParams.RestMethod == RestMethod.Get;
+            using (var request = new HttpRequestMessage(get ? HttpMethod.Get : HttpMethod.Post, callServiceParams.RequestUri))
             {
-                request.Content = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
+                if (!get)
+                    request.Content = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
                 if (!string.IsNullOrEmpty(callServiceParams.AuthorizationHeader))
                     request.Headers.TryAddWithoutValidation("Authorization", callServiceParams.AuthorizationHeader);
                 request.Headers.TryAddWithoutValidation("TransactionID", callServiceParams.TransactionID.ToString());

@@ -36,7 +36,7 @@ namespace LanvoDor.Common.Library.Public.ExpressionLambda
     public static class Utility
     {
         /// <summary>The conjunction of two predicates over the same parameter.</summary>
-        public static Expression<Func<T, bool>> And<T>(Expression<Func<T, bool>> left, Expression<Func<T, bool>> right)
+        public static Expression<Func<T, bool>> And<T>(this Expression<Func<T, bool>> left, Expression<Func<T, bool>> right)
         {
             if (left == null) return right;
             var body = new Rebind(right.Parameters[0], left.Parameters[0]).Visit(right.Body);

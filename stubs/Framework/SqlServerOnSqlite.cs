@@ -1,4 +1,4 @@
-// Stand-in for the provider Microsoft.EntityFrameworkCore.SqlServer (SQL Server can't be had here): the two
+// Stand-in for the provider Microsoft.EntityFrameworkCore.SqlServer (SQL Server can't be had here): the
 // UseSqlServer forms that the contexts call hand on to Microsoft.EntityFrameworkCore.Sqlite.
 using System.Data.Common;
 
@@ -11,5 +11,11 @@ namespace Microsoft.EntityFrameworkCore
 
         public static DbContextOptionsBuilder UseSqlServer(this DbContextOptionsBuilder optionsBuilder, DbConnection connection)
             => optionsBuilder.UseSqlite(connection);
+
+        public static DbContextOptionsBuilder UseSqlServer(this DbContextOptionsBuilder optionsBuilder, string connectionString, System.Action<Microsoft.EntityFrameworkCore.Infrastructure.SqliteDbContextOptionsBuilder> options)
+            => optionsBuilder.UseSqlite(connectionString, options);
+
+        public static DbContextOptionsBuilder UseSqlServer(this DbContextOptionsBuilder optionsBuilder, DbConnection connection, System.Action<Microsoft.EntityFrameworkCore.Infrastructure.SqliteDbContextOptionsBuilder> options)
+            => optionsBuilder.UseSqlite(connection, options);
     }
 }

@@ -13,14 +13,14 @@ namespace Program.Tests
     public class ConsoleProgramsTests
     {
         /// <summary>bin/&lt;configuration&gt;/&lt;framework&gt; of a part, built with the same configuration as these tests.</summary>
-        private static string Output(string part, string framework = "net10.0")
+        internal static string Output(string part, string framework = "net10.0")
         {
             string tests = Path.TrimEndingDirectorySeparator(AppContext.BaseDirectory);
             string configuration = Path.GetFileName(Path.GetDirectoryName(tests));
             return Path.GetFullPath(Path.Combine(tests, "../../../../..", part, "bin", configuration, framework));
         }
 
-        private static (int Code, string Output) Run(string file, string arguments, params (string Name, string Value)[] environment)
+        internal static (int Code, string Output) Run(string file, string arguments, params (string Name, string Value)[] environment)
         {
             ProcessStartInfo start = new ProcessStartInfo(file, arguments) { RedirectStandardOutput = true };
             foreach ((string name, string value) in environment)
