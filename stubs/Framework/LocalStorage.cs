@@ -24,6 +24,8 @@ namespace LanvoDor.LocalStorage.ManageException
         public LocalStorageException() { }
 
         public LocalStorageException(string message, int errorCode) : base(errorCode.ToString(), message, errorCode) { }
+
+        public LocalStorageException(string message, int errorCode, Exception innerException) : base(errorCode, errorCode.ToString(), message, innerException) { }
     }
 }
 
@@ -176,7 +178,8 @@ namespace LanvoDor.LocalStorage
                     context.ChangeTracker.TrackGraph(entity, node =>
                         node.Entry.State = node.Entry.Entity == (object)entity ? state : node.Entry.IsKeySet ? EntityState.Unchanged : EntityState.Added);
                 }
-                context.SaveChanges();
+                try { context.SaveChanges(); }
+                catch (DbUpdateException e) when (DuplicateKey.From(context, e) is LocalStorageException duplicate) { throw duplicate; }
             }
         }
 

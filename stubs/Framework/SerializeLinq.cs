@@ -1,7 +1,7 @@
 // Stand-in for the library Serialize.Linq (not served by NuGet here): an ExpressionNode carries a predicate as the C#
 // text of its body and the name of its parameter; ToBooleanExpression parses it back with DynamicExpresso.
 // ToExpressionNode first evaluates what does not depend on the parameter (captured values), then writes the C# text;
-// a captured value that has no C# literal (a list, an object) is not supported.
+// a captured list becomes an array of its literals; a captured value that has no C# literal (an object) is not supported.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -73,6 +73,9 @@ namespace Serialize.Linq.Extensions
                 case decimal m: return m.ToString(CultureInfo.InvariantCulture) + "m";
                 case int _: case long _: case short _: case byte _: case double _:
                     return Convert.ToString(value, CultureInfo.InvariantCulture);
+                case System.Collections.IEnumerable list:
+                    Type item = list.GetType().IsArray ? list.GetType().GetElementType() : list.GetType().GetGenericArguments().Single();
+                    return "new " + item.Name + "[] { " + string.Join(", ", list.Cast<object>().Select(Literal)) + " }";
             }
             throw new NotSupportedException("Valor no soportado en la expresión: " + value.GetType().Name);
         }

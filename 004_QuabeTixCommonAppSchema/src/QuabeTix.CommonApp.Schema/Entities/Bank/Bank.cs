@@ -6,6 +6,7 @@ namespace QuabeTix.CommonApp.Schema
 {
     [Serializable()]
     [DataContract()]
+    [Microsoft.EntityFrameworkCore.Index(nameof(company), nameof(Code), IsUnique = true, Name = "IX_BankUniqueCode")]
     public class Bank : IdentityCatalogEntity
     {
         [DataMember()]

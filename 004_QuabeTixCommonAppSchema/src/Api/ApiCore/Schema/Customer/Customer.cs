@@ -288,6 +288,7 @@ namespace QuabeTix.CommonApp.Schema
         /// Contacto del cliente
         /// </summary>
         [DataMember()]
+        [NotMapped()]
         public virtual BaseContact Contact
         {
             get;
