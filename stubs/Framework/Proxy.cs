@@ -1,5 +1,5 @@
 // Stand-in for the maker's LanvoDor.Common.Proxy (calls to the platform's REST services), not available anywhere:
-// a real HTTP POST of the parameters as JSON (or a GET when asked), with the caller's Authorization header; the answer's body is returned.
+// a real HTTP POST of the parameters as JSON of the framework's JsonSerializer (or a GET when asked), with the caller's Authorization header; the answer's body is returned.
 using System;
 using System.Net.Http;
 using System.Text;
@@ -48,7 +48,7 @@ namespace LanvoDor.Common.Proxy
             using (var request = new HttpRequestMessage(get ? HttpMethod.Get : HttpMethod.Post, callServiceParams.RequestUri))
             {
                 if (!get)
-                    request.Content = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
+                    request.Content = new StringContent(Library.Public.JsonSerializer.SerializeObject(body), Encoding.UTF8, "application/json");
                 if (!string.IsNullOrEmpty(callServiceParams.AuthorizationHeader))
                     request.Headers.TryAddWithoutValidation("Authorization", callServiceParams.AuthorizationHeader);
                 request.Headers.TryAddWithoutValidation("TransactionID", callServiceParams.TransactionID.ToString());

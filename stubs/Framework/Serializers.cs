@@ -1,5 +1,5 @@
 // Stand-in for the maker's LanvoDor.Common.Library.Public serializers (JsonSerializer, SerializerXml) and its
-// ExpressionLambda helpers, not available anywhere: JSON through Newtonsoft.Json, XML through XmlSerializer.
+// ExpressionLambda helpers, not available anywhere: JSON through Newtonsoft.Json (predicates as in ExpressionJson.cs), XML through XmlSerializer.
 using System;
 using System.IO;
 using System.Linq.Expressions;
@@ -9,9 +9,11 @@ namespace LanvoDor.Common.Library.Public
 {
     public static class JsonSerializer
     {
-        public static string SerializeObject<T>(this T obj) => Newtonsoft.Json.JsonConvert.SerializeObject(obj);
+        private static readonly Newtonsoft.Json.JsonSerializerSettings settings = new Newtonsoft.Json.JsonSerializerSettings { Converters = { new ExpressionJsonConverter() } };
 
-        public static T DeserializeObject<T>(this string json) => Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
+        public static string SerializeObject<T>(this T obj) => Newtonsoft.Json.JsonConvert.SerializeObject(obj, settings);
+
+        public static T DeserializeObject<T>(this string json) => Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json, settings);
 
         public static string SerializeObjectNewtonsoft<T>(T obj) => Newtonsoft.Json.JsonConvert.SerializeObject(obj);
 

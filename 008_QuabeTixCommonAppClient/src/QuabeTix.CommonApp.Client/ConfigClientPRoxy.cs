@@ -7,7 +7,7 @@ using QuabeTix.CommonApp.Schema;
 
 namespace QuabeTix.CommonApp.Client
 {
-    public class ConfigClientProxy : IConfigClient
+    public partial class ConfigClientProxy : IConfigClient
     {
         #region Constants
         private const string CREATEENDPOINT = "Create";

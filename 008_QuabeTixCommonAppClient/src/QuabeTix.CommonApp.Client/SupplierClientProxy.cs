@@ -8,7 +8,7 @@ using System.Linq.Expressions;
 
 namespace QuabeTix.CommonApp.Client
 {
-    public class SupplierClientProxy : ISupplierClient
+    public partial class SupplierClientProxy : ISupplierClient
     {
         private const string CREATE_ENDPOINT = "Create";
         private const string TRY_CREATE_ENDPOINT = "TryCreate";

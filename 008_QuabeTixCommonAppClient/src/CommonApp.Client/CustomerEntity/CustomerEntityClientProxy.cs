@@ -9,7 +9,7 @@ namespace QuabeTix.CommonApp.Client
     /// <summary>
     /// Implementacion del api proxy del service.
     /// </summary>
-    public class CustomerEntityClientProxy : ICustomerEntityClient
+    public partial class CustomerEntityClientProxy : ICustomerEntityClient
     {
         /// <summary>
         /// Registro del auth header.
