@@ -11,8 +11,7 @@ namespace LanvoDor.Common.Library.Public
 {
     internal class ExpressionJsonConverter : JsonConverter
     {
-        public override bool CanConvert(Type objectType)
-            => objectType.IsGenericType && objectType.GetGenericTypeDefinition() == typeof(Expression<>);
+        public override bool CanConvert(Type objectType) => typeof(LambdaExpression).IsAssignableFrom(objectType);
 
         public override void WriteJson(JsonWriter writer, object value, Newtonsoft.Json.JsonSerializer serializer)
             => serializer.Serialize(writer, ((Expression)value).ToExpressionNode());
@@ -21,7 +20,7 @@ namespace LanvoDor.Common.Library.Public
         {
             var node = serializer.Deserialize<ExpressionNode>(reader);
             if (node == null) return null;
-            Type parameterType = objectType.GetGenericArguments()[0].GetGenericArguments()[0];
+            Type parameterType = objectType.GetGenericArguments()[0].GetGenericArguments()[0]; // objectType: the declared Expression<Func<T, bool>>
             return typeof(ExpressionNodeExtensions).GetMethod(nameof(ExpressionNodeExtensions.ToBooleanExpression))
                 .MakeGenericMethod(parameterType).Invoke(null, new object[] { node });
         }

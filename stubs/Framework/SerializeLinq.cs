@@ -68,7 +68,7 @@ namespace Serialize.Linq.Extensions
                 case string s: return Newtonsoft.Json.JsonConvert.ToString(s);
                 case bool b: return b ? "true" : "false";
                 case Guid g: return "Guid.Parse(\"" + g + "\")";
-                case DateTime d: return "DateTime.Parse(\"" + d.ToString("o") + "\", null, System.Globalization.DateTimeStyles.RoundtripKind)";
+                case DateTime d: return "DateTime.FromBinary(" + d.ToBinary().ToString(CultureInfo.InvariantCulture) + "L)";
                 case Enum en: return Convert.ToInt64(en).ToString(CultureInfo.InvariantCulture);
                 case decimal m: return m.ToString(CultureInfo.InvariantCulture) + "m";
                 case int _: case long _: case short _: case byte _: case double _:
