@@ -6,7 +6,7 @@ namespace QuabeTix.CommonApp.Schema
 {
     public class ExceptionFactoryBase
     {
-        protected static Dictionary<Guid, BaseException> dictionary = new Dictionary<Guid, BaseException> { };
+        protected Dictionary<Guid, BaseException> dictionary = new Dictionary<Guid, BaseException> { };
 
         public virtual BaseException GetExceptionByPolicyId(Guid PolicyId)
         {
