@@ -1,7 +1,8 @@
 // Stand-in for the maker's LanvoDor.LocalStorage (RecordBase2, IRepository3, LocalRepository, LocalStorageException),
 // not available anywhere: storage over EF Core on the caller's own DbContext; the SQL Server context runs on SQLite
-// (see SqlServerOnSqlite.cs). The connection string is the setting "LocalStorageConnectionString"; the schema is created
-// on first use. identityWorkID is accepted and not used: every company shares the one database of the setting.
+// (see SqlServerOnSqlite.cs). The connection string is the setting "LocalStorageConnectionString" (a store's own database:
+// "<Store>StorageConnectionString", e.g. CommonAppStorageConnectionString); the schema is created on first use.
+// identityWorkID is accepted and not used: every company shares the one database of the setting.
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -71,7 +72,10 @@ namespace LanvoDor.LocalStorage
 
         public LocalRepository(string connectionString)
         {
-            ConnectionString = connectionString ?? ConfigManager.GetValue("LocalStorageConnectionString");
+            // Each store (LanvoDor.Storage.<Store>.Provider) is its own database, as on SQL Server: the setting <Store>StorageConnectionString if given.
+            string[] store = (typeof(TContext).Namespace ?? "").Split('.');
+            ConnectionString = connectionString ?? (store.Length > 2 ? ConfigManager.GetValue(store[2] + "StorageConnectionString") : null)
+                ?? ConfigManager.GetValue("LocalStorageConnectionString");
             if (string.IsNullOrEmpty(ConnectionString))
                 throw new LocalStorageException("No se especificó en configuración LocalStorageConnectionString.", 201);
             lock (created)
