@@ -28,7 +28,7 @@ namespace ClientExample
             Console.WriteLine("Código postal {0}: {1}, municipio {2}", zip.ZipCode, state.Name, zip.CodeDelegation);
 
             // The company's database carries the status catalog (1 = Activo); a new database gets it here.
-            using (var context = new CommonAppContext(ConfigManager.GetValue("LocalStorageConnectionString")))
+            using (var context = new CommonAppContext(ConfigManager.GetValue("CommonAppStorageConnectionString")))
             {
                 context.Database.EnsureCreated();
                 if (!context.Status.Any(s => s.ID == 1)) context.Status.Add(new Status { ID = 1, Name = "Activo" });

@@ -26,10 +26,10 @@ namespace Program.Tests
 
         static CommonAppMiscTests()
         {
-            // The setting LocalStorageConnectionString and the row Status 1 come from CommonEntitiesTests.
+            // The settings of both stores come from CommonEntitiesTests and the module initializer of CommonAppTagsConfigTests.
             RuntimeHelpers.RunClassConstructor(typeof(CommonEntitiesTests).TypeHandle);
             CustomTaxRateManager.Instance.Dispose();
-            using (var context = new Context(Environment.GetEnvironmentVariable("LocalStorageConnectionString")))
+            using (var context = new Context(Environment.GetEnvironmentVariable("CommonAppStorageConnectionString")))
             {
                 if (!context.Set<TaxType>().Any(t => t.ID == 2)) context.Add(new TaxType { ID = 2, Name = "Traslado", Description = "Impuesto trasladado" });
                 if (!context.Set<SourceTax>().Any(t => t.ID == 1)) context.Add(new SourceTax { ID = 1, Name = "Federal", Description = "Impuesto federal" });
