@@ -31,14 +31,6 @@ namespace Program.Tests
         private static readonly Guid Identity = Guid.NewGuid();
         private readonly TelemetryChannel _channel = new TelemetryChannel();
 
-        public ProvisioningTests()
-        {
-            // The token keys of the example's App.config (TokenValidator reads the running program's appSettings).
-            AppSettings["signingKey"] = "NNfsAQPdL823AHWnRqIUbW+XKwOyQdNOCrYpJEjO4nA=";
-            AppSettings["audience"] = "ProvisioningHost";
-            AppSettings["issuer"] = "LanvoDorPlatform";
-        }
-
         [Fact]
         public async Task ValidTokenWithPermissionAnswersAndIsCached()
         {
