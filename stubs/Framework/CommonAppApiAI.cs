@@ -23,13 +23,10 @@ namespace Api.AI.Provider.Core
         public AIConfiguration(string clientAccessToken, SupportedLanguage language, string sessionId)
         {
             ClientAccessToken = clientAccessToken;
-            Language = language;
             SessionId = sessionId;
         }
 
         public string ClientAccessToken { get; }
-
-        public SupportedLanguage Language { get; }
 
         public string SessionId { get; }
     }

@@ -14,8 +14,8 @@ namespace LanvoDor.Common.Library.Public
 
         public string Encrypt(string text)
         {
-            byte[] salt = Encoding.UTF8.GetBytes(Salt ?? string.Empty);
-            byte[] key = Rfc2898DeriveBytes.Pbkdf2(Key ?? string.Empty, salt.Length >= 8 ? salt : SHA256.HashData(salt), 10000, HashAlgorithmName.SHA256, 48);
+            byte[] salt = Encoding.UTF8.GetBytes(Salt);
+            byte[] key = Rfc2898DeriveBytes.Pbkdf2(Key ?? string.Empty, salt, 10000, HashAlgorithmName.SHA256, 48);
             using (Aes aes = Aes.Create())
             {
                 aes.Key = key[..32];

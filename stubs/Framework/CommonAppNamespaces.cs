@@ -2,11 +2,9 @@
 // one internal placeholder each, so that the namespace exists.
 namespace LanvoDor.Platform.Policy { internal static class Placeholder { } }
 namespace LanvoDor.Common.ManageException.Resource { internal static class Placeholder { } }
-namespace LanvoDor.Common.ManageException.Resources { internal static class Placeholder { } }
 namespace LanvoDor.Common.ManageException.Resources.UserErrors { internal static class Placeholder { } }
 namespace LanvoDor.Common.Base.Core { internal static class Placeholder { } }
 namespace LanvoDor.Common.Base.Schema.Helpers { internal static class Placeholder { } }
-namespace LanvoDor.Common.Base.Schema.Result { internal static class Placeholder { } }
 namespace LanvoDor.Common.Base.Client { internal static class Placeholder { } }
 namespace LanvoDor.Common.Base.Entity { internal static class Placeholder { } }
 namespace LanvoDor.Common.Library.Public.Linq { internal static class Placeholder { } }

@@ -22,8 +22,6 @@ namespace LanvoDor.LocalStorage.ManageException
     [Serializable]
     public class LocalStorageException : LanvoDor.Common.ManageException.BaseException
     {
-        public LocalStorageException() { }
-
         public LocalStorageException(string message, int errorCode) : base(errorCode.ToString(), message, errorCode) { }
 
         public LocalStorageException(string message, int errorCode, Exception innerException) : base(errorCode, errorCode.ToString(), message, innerException) { }
@@ -37,8 +35,6 @@ namespace LanvoDor.LocalStorage
     public interface IRepository3<T> where T : class
     {
         List<T> Find(Expression<Func<T, bool>> expression, string[] objectsToInclude = null, int pageNumber = 0, int pageSize = 0, string orderParams = null, Guid identityWorkID = default(Guid));
-
-        List<T> Find(Expression<Func<T, bool>> expression, string[] objectsToInclude, Guid identityWorkID);
 
         List<TEntity> Find<TEntity>(Expression<Func<TEntity, bool>> expression, string[] objectsToInclude, int pageNumber, int pageSize, string orderParams, Guid identityWorkID) where TEntity : class;
 
@@ -70,13 +66,11 @@ namespace LanvoDor.LocalStorage
     {
         private static readonly HashSet<string> created = new HashSet<string>();
 
-        public LocalRepository() : this(null) { }
-
-        public LocalRepository(string connectionString)
+        public LocalRepository()
         {
             // Each store (LanvoDor.Storage.<Store>.Provider) is its own database, as on SQL Server: the setting <Store>StorageConnectionString if given.
             string[] store = (typeof(TContext).Namespace ?? "").Split('.');
-            ConnectionString = connectionString ?? (store.Length > 2 ? ConfigManager.GetValue(store[2] + "StorageConnectionString") : null)
+            ConnectionString = (store.Length > 2 ? ConfigManager.GetValue(store[2] + "StorageConnectionString") : null)
                 ?? ConfigManager.GetValue("LocalStorageConnectionString");
             if (string.IsNullOrEmpty(ConnectionString))
                 throw new LocalStorageException("No se especificó en configuración LocalStorageConnectionString.", 201);
@@ -141,9 +135,6 @@ namespace LanvoDor.LocalStorage
 
         public List<T> Find(Expression<Func<T, bool>> expression, string[] objectsToInclude = null, int pageNumber = 0, int pageSize = 0, string orderParams = null, Guid identityWorkID = default(Guid))
             => Find<T>(expression, objectsToInclude, pageNumber, pageSize, orderParams, identityWorkID);
-
-        public List<T> Find(Expression<Func<T, bool>> expression, string[] objectsToInclude, Guid identityWorkID)
-            => Find<T>(expression, objectsToInclude, 0, 0, null, identityWorkID);
 
         public List<T> FindAll(string[] objectsToInclude = null, int pageNumber = 0, int pageSize = 0, string orderParams = null, Guid identityWorkID = default(Guid))
             => Find(null, objectsToInclude, pageNumber, pageSize, orderParams, identityWorkID);
@@ -232,7 +223,7 @@ namespace LanvoDor.LocalStorage.Common
         /// <summary>The repository of T in TContext on the database of the setting; a context handed in is not used (each operation makes its own).</summary>
         protected void InitializeContext<TContext>(TContext context = null) where TContext : DbContext
         {
-            var local = new LanvoDor.LocalStorage.LocalRepository<T, TContext>(null);
+            var local = new LanvoDor.LocalStorage.LocalRepository<T, TContext>();
             this.connectionString = local.ConnectionString;
             repository = local;
         }

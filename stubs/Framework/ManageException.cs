@@ -47,12 +47,6 @@ namespace LanvoDor.Common.ManageException
             throw exception;
         }
 
-        public static void Throw<T>(T exception, string data) where T : Exception
-        {
-            exception.Data["data"] = data;
-            throw exception;
-        }
-
         public static void Throw<T>(BaseException exception, string data) where T : BaseException
         {
             exception.Data["data"] = data;

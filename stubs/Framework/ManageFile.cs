@@ -3,10 +3,5 @@ namespace LanvoDor.Common.ManageFile.Interface
 {
     public interface IFile
     {
-        string FileName { get; set; }
-
-        string Extension { get; set; }
-
-        string Data { get; set; }
     }
 }

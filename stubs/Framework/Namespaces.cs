@@ -1,6 +1,5 @@
 // Stand-in for namespaces of the maker's framework that the project's files import but whose types they don't use here:
 // one internal placeholder each, so that the namespace exists.
-namespace Common.Library.Public { internal static class Placeholder { } }
 namespace Common.Library.Public.CustomAnnotations { internal static class Placeholder { } }
 namespace LanvoDor.Common.Library.Public.Extension { internal static class Placeholder { } }
 namespace Common.Library.Interfaces { internal static class Placeholder { } }
@@ -13,13 +12,10 @@ namespace LanvoDor.Common.Base.Schema.Entities.Cfdi33 { internal static class Pl
 namespace LanvoDor.Common.Base.Schema.Parameters.Certificate { internal static class Placeholder { } }
 namespace LanvoDor.Common.Base.ResultQueries { internal static class Placeholder { } }
 namespace LanvoDor.CommonEntities.Schema { internal static class Placeholder { } }
-namespace LanvoDor.CommonApp.Schema.Reports { internal static class Placeholder { } }
 namespace LanvoDor.CommonApp.Schema.Reports.Schema { internal static class Placeholder { } }
 namespace LanvoDor.CommonApp.Schema.Exception { internal static class Placeholder { } }
 namespace LanvoDor.Auth.Client { internal static class Placeholder { } }
-namespace LanvoDor.Auth.Schema { internal static class Placeholder { } }
 namespace LanvoDor.Auth.Schema.Result { internal static class Placeholder { } }
-namespace LanvoDor.Common.Base.Schema.Parameters { internal static class Placeholder { } }
 namespace LanvoDor.Common.Base.Schema.Results.Base { internal static class Placeholder { } }
 namespace LanvoDor.Common.Base.Schema.Knowledge { internal static class Placeholder { } }
 namespace LanvoDor.Common.Base.Schema.Request.Base { internal static class Placeholder { } }

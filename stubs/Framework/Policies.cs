@@ -11,8 +11,6 @@ using System.Xml.Serialization;
 using DynamicExpresso;
 using LanvoDor.Security.Policy.Schema;
 
-namespace LanvoDor.Security.Policy { internal static class Placeholder { } }
-
 namespace LanvoDor.Policies { internal static class Placeholder { } }
 
 namespace LanvoDor.Security.Policy.Schema

@@ -13,15 +13,11 @@
 #define ERROR_MORE_DATA 234
 #define REG_SZ 1
 
+#define HKEY_LOCAL_MACHINE 0x80000002u
+
 static const char *root_name(uintptr_t hKey)
 {
-    switch (hKey) {
-    case 0x80000000u: return "HKEY_CLASSES_ROOT";
-    case 0x80000001u: return "HKEY_CURRENT_USER";
-    case 0x80000002u: return "HKEY_LOCAL_MACHINE";
-    case 0x80000003u: return "HKEY_USERS";
-    }
-    return (const char *)hKey; /* a key opened here: its full name */
+    return hKey == HKEY_LOCAL_MACHINE ? "HKEY_LOCAL_MACHINE" : (const char *)hKey; /* a key opened here: its full name */
 }
 
 /* Whether section `key` exists (name == NULL) or has the value `name`, copied to out (size n). */
@@ -66,7 +62,7 @@ int RegOpenKeyEx(uintptr_t hKey, const char *subKey, int options, int samDesired
 
 int RegCloseKey(uintptr_t hKey)
 {
-    if (hKey < 0x80000000u || hKey > 0x80000003u)
+    if (hKey != HKEY_LOCAL_MACHINE)
         free((char *)hKey);
     return 0;
 }
@@ -95,12 +91,11 @@ int RegQueryValueExW(uintptr_t hKey, const uint16_t *valueName, int reserved, ui
     }
     wide[k++] = 0;
     *type = REG_SZ;
-    if (data && *cbData < k * 2) {
+    if (*cbData < k * 2) {
         *cbData = (uint32_t)(k * 2);
         return ERROR_MORE_DATA;
     }
-    if (data)
-        memcpy(data, wide, k * 2);
+    memcpy(data, wide, k * 2);
     *cbData = (uint32_t)(k * 2);
     return 0;
 }

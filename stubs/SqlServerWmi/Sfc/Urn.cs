@@ -9,10 +9,5 @@ namespace Microsoft.SqlServer.Management.Sdk.Sfc
         }
 
         public string Value { get; }
-
-        public override string ToString()
-        {
-            return Value;
-        }
     }
 }

@@ -12,7 +12,6 @@ namespace Microsoft.SqlServer.Management.Smo.Wmi
 {
     public enum ProviderArchitecture
     {
-        Default = 0,
         Use32bit = 32,
         Use64bit = 64
     }
