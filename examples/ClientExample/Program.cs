@@ -2,13 +2,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LanvoDor.Common.Base.Schema;
-using LanvoDor.Common.Config;
 using QuabeTix.CommonApp.Client;
 using QuabeTix.CommonApp.Schema;
 using QuabeTix.CommonEntities.Client;
 using QuabeTix.CommonEntities.Schema;
-using CommonAppContext = LanvoDor.Storage.CommonApp.Provider.BritevexContext;
 using CommonAppAdapter = QuabeTix.CommonApp.Client.ClientConfiguration.ClientAdapter;
 using CommonEntitiesAdapter = QuabeTix.CommonEntities.Client.ClientConfiguration.ClientAdapter;
 
@@ -26,14 +23,6 @@ namespace ClientExample
             ZipPostal zip = new ZipPostalClient(authorizationHeader, CommonEntitiesAdapter.Local).GetByID(args.Length > 0 ? args[0] : "44100");
             State state = new StateClient(authorizationHeader, CommonEntitiesAdapter.Local).GetByID(zip.CodeState);
             Console.WriteLine("Código postal {0}: {1}, municipio {2}", zip.ZipCode, state.Name, zip.CodeDelegation);
-
-            // The company's database carries the status catalog (1 = Activo); a new database gets it here.
-            using (var context = new CommonAppContext(ConfigManager.GetValue("CommonAppStorageConnectionString")))
-            {
-                context.Database.EnsureCreated();
-                if (!context.Status.Any(s => s.ID == 1)) context.Status.Add(new Status { ID = 1, Name = "Activo" });
-                context.SaveChanges();
-            }
 
             // 008: etiqueta creada y leída por su nombre.
             var tags = new TagClient(authorizationHeader, CommonAppAdapter.Local);

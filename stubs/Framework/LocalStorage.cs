@@ -89,13 +89,14 @@ namespace LanvoDor.LocalStorage
 
         public TContext NewContext() => (TContext)Activator.CreateInstance(typeof(TContext), ConnectionString);
 
-        /// <summary>Creates the tables and indexes of the context that the database does not have yet.</summary>
+        /// <summary>Creates the tables, indexes and seed rows (HasData) of the context that the database does not have yet.</summary>
         private static void CreateSchema(TContext context)
         {
             string script = context.Database.GenerateCreateScript()
                 .Replace("CREATE TABLE \"", "CREATE TABLE IF NOT EXISTS \"")
                 .Replace("CREATE INDEX \"", "CREATE INDEX IF NOT EXISTS \"")
-                .Replace("CREATE UNIQUE INDEX \"", "CREATE UNIQUE INDEX IF NOT EXISTS \"");
+                .Replace("CREATE UNIQUE INDEX \"", "CREATE UNIQUE INDEX IF NOT EXISTS \"")
+                .Replace("INSERT INTO \"", "INSERT OR IGNORE INTO \"");
             DbConnection connection = context.Database.GetDbConnection();
             connection.Open();
             using (DbCommand command = connection.CreateCommand())

@@ -27,7 +27,7 @@ namespace Program.Tests
 {
     /// <summary>
     /// The companies' CommonApp store (005) is a database of its own, as on SQL Server (its ExchangeRate table is not 012's one):
-    /// set before any test of the run, with the status that the catalog entities refer to.
+    /// set before any test of the run.
     /// </summary>
     internal static class CommonAppStorage
     {
@@ -38,11 +38,6 @@ namespace Program.Tests
                 Environment.SetEnvironmentVariable("CommonAppStorageConnectionString",
                     "Data Source=" + Path.Combine(Path.GetTempPath(), "commonapp-" + Guid.NewGuid() + ".db"));
             TagManager.Instance.Dispose();
-            using (var context = new BritevexContext(Environment.GetEnvironmentVariable("CommonAppStorageConnectionString")))
-            {
-                if (!context.Status.Any(s => s.ID == 1)) context.Status.Add(new Status { ID = 1, Name = "Activo" });
-                context.SaveChanges();
-            }
         }
     }
 

@@ -27,11 +27,6 @@ namespace Program.Tests
                     "Data Source=" + Path.Combine(Path.GetTempPath(), "commonentities-" + Guid.NewGuid() + ".db"));
             connectionString = Environment.GetEnvironmentVariable("LocalStorageConnectionString");
             new QuabeTix.CommonEntities.Core.INPCManager().Dispose();
-            using (var context = new BritevexContext(connectionString))
-            {
-                if (!context.Status.Any(s => s.ID == 1)) context.Status.Add(new Status { ID = 1, Name = "Activo" });
-                context.SaveChanges();
-            }
         }
 
         private static void Seed(params object[] rows)
@@ -59,12 +54,17 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J6_CurrencyEntityThenItsConfiguration_DuplicateConfigurationRefused()
+        public void J6_CurrencyEntityThenItsConfiguration_BadCodeAndDuplicateConfigurationRefused()
         {
             string code = new string(Guid.NewGuid().ToString("N").Where(char.IsLetter).Take(3).ToArray()).ToUpper().PadRight(3, 'X');
             CurrencyEntity currency = CurrencyEntityClient.GenerateCurrencyEntityObject(code, "Moneda", "Moneda de prueba");
             using (var manager = CurrencyEntityManager.CreateInstance)
+            {
+                var badCode = Assert.Throws<CurrencyEntityException>(() => manager.Create(new CreateCurrencyEntityParams {
+                    CurrencyEntity = new List<CurrencyEntity> { CurrencyEntityClient.GenerateCurrencyEntityObject("M1", "Moneda", "Código mal formado") } }));
+                Assert.Equal(ExceptionConstants.ERROR_CODE_CURRENCY_CODE_STRUCTURE, badCode.ErrorCode);
                 manager.Create(new CreateCurrencyEntityParams { CurrencyEntity = new List<CurrencyEntity> { currency } });
+            }
             using (var manager = CurrencyConfigurationManager.CreateInstance)
             {
                 manager.Create(new CreateCurrencyConfigurationParams { CurrencyConfiguration = new List<CurrencyConfiguration> {
@@ -80,7 +80,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J7_AccountCatalogBreakingAPolicyRefused_ValidOneStoredAndReadBack()
+        public void J7_AccountCatalogBreakingAPolicyRefused_ValidOneStoredAndReadBack_FiscalAccountWithItsNature()
         {
             var client = new AccountingAccountCatalogClient(Auth, Local.Internal);
             AccountingAccountCatalog invalid = client.GenerateAccountingAccountCatalogObject();
@@ -93,6 +93,16 @@ namespace Program.Tests
             client.Create(new CreateAccountCatalogParams { AccountCatalog = new List<AccountingAccountCatalog> { valid } });
             var read = client.Get(new GetAccountCatalogParams { Expression = a => a.ID == valid.ID || a.ID == invalid.ID }).AccountCatalog.Single();
             Assert.Equal(valid.Structure, read.Structure);
+
+            var type = new AccountingAccountType { ID = Guid.NewGuid(), Name = "Activo", CreationDate = DateTime.UtcNow, StatusID = 1 };
+            var nature = new AccountingNature { ID = Guid.NewGuid(), Name = "Deudora", CreationDate = DateTime.UtcNow, StatusID = 1 };
+            Seed(type, nature);
+            var accounts = new FiscalAcountingAccountClient(Auth, Local.Internal);
+            FiscalAcountingAccount account = accounts.GenerateFiscalAcountingAccountObject();
+            account.AccountingAccountTypeID = type.ID;
+            account.AccountingNatureID = nature.ID;
+            accounts.Create(new List<FiscalAcountingAccount> { account });
+            Assert.Equal(nature.ID, accounts.Get(a => a.ID == account.ID).FiscalAcountingAccount.Single().AccountingNatureID);
         }
 
         [Fact]

@@ -49,6 +49,12 @@ namespace LanvoDor.Storage.CommonApp.Provider
 
         #endregion Constructors
 
+        // Catálogo de estatus al que refieren las entidades (1 = Activo).
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity<LanvoDor.Common.Base.Schema.Status>().HasData(new LanvoDor.Common.Base.Schema.Status { ID = 1, Name = "Activo" });
+        }
+
         public DbSet<Config> Config { get; set; }
         public DbSet<CultureFieldRelationship> CultureFieldRelationship { get; set; }
         public DbSet<CurrencyCustomConfiguration> CurrencyCustomConfiguration { get; set; }

@@ -28,7 +28,7 @@ namespace QuabeTix.CommonEntities.Schema
         public Guid AccountingNatureID { get; set; }
 
         [DataMember]
-        public virtual AccountingAccountType AccountingNature { get; set; }
+        public virtual AccountingNature AccountingNature { get; set; }
 
         [DataMember]
         [Column(TypeName = "int")]

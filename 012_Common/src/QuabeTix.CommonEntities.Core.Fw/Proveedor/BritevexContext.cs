@@ -45,6 +45,12 @@ namespace LanvoDor.Storage.CommonEntities.Provider
             }
         }
 
+        // Catálogo de estatus al que refieren las entidades (1 = Activo).
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity<Status>().HasData(new Status { ID = 1, Name = "Activo" });
+        }
+
         public DbSet<AccountingAccountType> AccountingAccountType { get; set; }
         public DbSet<AccountingNature> AccountingNature { get; set; }
         public DbSet<BritevexApplication> BritevexApplication { get; set; }

@@ -37,7 +37,7 @@ namespace QuabeTix.CommonEntities.Schema
             /// <summary>
             /// Id de la política de validación de formato del código de la entidad
             /// </summary>
-            public static Guid CodeStructure = new Guid("B9428D03-E216-4BE3-BCEA-75CE6E274A39");
+            public static Guid CodeStructure = new Guid("476A5FA0-6DB7-4BE2-A82C-F3AE3CA9564A");
         }
 
         /// <summary>
