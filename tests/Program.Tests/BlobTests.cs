@@ -1,4 +1,5 @@
-// J11 and the report templates' files through the 002 clients, on Azurite (the stand-in for Azure Blob storage).
+// J11 and the report templates' files through the 002 clients, and J26 (012's policy baseline and default data), on Azurite
+// (the stand-in for Azure Blob storage).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -7,7 +8,12 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using ClosedXML.Excel;
+using LanvoDor.Common.Library.Public;
 using LanvoDor.CommonEntities.Core;
+using Microsoft.WindowsAzure.Storage;
+using Microsoft.WindowsAzure.Storage.Blob;
+using QuabeTix.CommonEntities.BaseLine;
+using QuabeTix.CommonEntities.BaseLine.AccountCatalog;
 using QuabeTix.CommonEntities.Client;
 using QuabeTix.CommonEntities.Core;
 using QuabeTix.CommonEntities.Schema;
@@ -102,6 +108,35 @@ namespace Program.Tests
             var client = new ReportTemplateClient("", Local.Local);
             Assert.Equal(file, client.GetByds(new List<Guid> { template.ID }, application, true).ReportTemplates.Single().FileContent);
             Assert.Equal(template.ID, client.GetByNames(new List<string> { template.Name }, application, false).ReportTemplates.Single().ID);
+        }
+
+        [Fact]
+        public void J26_PolicyFilePublished_UTRunOnTheInvalidObject_PreinstalledCatalogsUploaded()
+        {
+            CloudBlobClient storage = CloudStorageAccount.Parse(connectionString).CreateCloudBlobClient();
+            foreach (string container in new[] { "policies", "defaultdata" })
+                storage.GetContainerReference(container).CreateIfNotExistsAsync().Wait();
+            Environment.SetEnvironmentVariable("PolicyConnectionString", connectionString);
+            Environment.SetEnvironmentVariable("PolicyComponent", "policies");
+            Environment.SetEnvironmentVariable("AccountigDefaultDataConnectionString", connectionString);
+            Environment.SetEnvironmentVariable("PreinstalledCatalogComponent", "defaultdata");
+
+            new CurrencyEntityPolocies().CreateCurrencyEntityPolicies();
+            string published = storage.GetContainerReference("policies").GetBlockBlobReference(CurrencyPolicyConstants.CurrencyPolicies + ".xml").DownloadTextAsync().Result;
+            Assert.Contains(CurrencyPolicyConstants.CurrencyCode.CodeStructure.ToString(), published);
+
+            TextWriter console = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            try { new CurrencyConfigPolicies().UTCurrencyConfigNoValidPolicies(); } finally { Console.SetOut(console); }
+            Assert.Contains("UTCurrencyConfigNoValidPolicies Configuration errors: 8", output.ToString());
+
+            var upload = new AccountCatalogBlobUpload();
+            upload.Initializaer();
+            upload.UploadPresinatlledCatalogs();
+            CloudBlobContainer defaultData = storage.GetContainerReference("defaultdata");
+            Assert.Contains(defaultData.GetBlockBlobReference("FiscalAccountCatalog.json").DownloadTextAsync().Result.DeserializeObject<List<FiscalAcountingAccount>>(), a => a.Code == "102.01");
+            Assert.True(defaultData.GetBlockBlobReference("JorunalEntryType.json").ExistsAsync().Result);
         }
     }
 }

@@ -60,7 +60,7 @@ namespace QuabeTix.CommonEntities.BaseLine
 
             CloudBlockBlob cloudBlockBlob = cloudBlobContainer.GetBlockBlobReference($"{policies.ID}.xml");
 
-            cloudBlockBlob.UploadTextAsync(blobfileContent);
+            cloudBlockBlob.UploadTextAsync(blobfileContent).Wait();
         }
     
         protected List<ObjectToReturn> ExecutePolicy(object toEvaluate, Guid parentPolicy, string TypeNameOptionalp)
