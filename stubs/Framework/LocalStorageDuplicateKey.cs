@@ -1,6 +1,7 @@
 // Stand-in for SQL Server's duplicate-key errors in the local storage (LocalStorage.cs): SQLite reports
 // "UNIQUE constraint failed: T.c1, T.c2"; the managers read SQL Server's wording, which names the primary key (error
-// 2627) or the unique index (error 2601) of the table, so the error becomes a LocalStorageException with that text.
+// 2627) or the unique index (error 2601) of the table, so the error becomes a LocalStorageException with that text, whose
+// inner exception is the provider's error with the same text (SQL Server's SqlException carries it), for the readers of either.
 using System.Linq;
 using LanvoDor.LocalStorage.ManageException;
 using Microsoft.Data.Sqlite;
@@ -24,10 +25,11 @@ namespace LanvoDor.LocalStorage
             var names = columns.Select(c => c.Substring(table.Length + 1)).ToList();
             IEntityType entity = context.Model.GetEntityTypes().FirstOrDefault(e => e.GetTableName() == table);
             IKey key = entity?.FindPrimaryKey();
-            if (key != null && key.Properties.Select(p => p.GetColumnName()).SequenceEqual(names))
-                return new LocalStorageException($"Violation of PRIMARY KEY constraint '{key.GetName()}'. Cannot insert duplicate key in object 'dbo.{table}'.", 2627, exception);
+            bool primary = key != null && key.Properties.Select(p => p.GetColumnName()).SequenceEqual(names);
             IIndex index = entity?.GetIndexes().FirstOrDefault(i => i.IsUnique && i.Properties.Select(p => p.GetColumnName()).SequenceEqual(names));
-            return new LocalStorageException($"Cannot insert duplicate key row in object 'dbo.{table}' with unique index '{index?.GetDatabaseName()}'.", 2601, exception);
+            string message = primary ? $"Violation of PRIMARY KEY constraint '{key.GetName()}'. Cannot insert duplicate key in object 'dbo.{table}'."
+                : $"Cannot insert duplicate key row in object 'dbo.{table}' with unique index '{index?.GetDatabaseName()}'.";
+            return new LocalStorageException(message, primary ? 2627 : 2601, new SqliteException(message, sqlite.SqliteErrorCode, sqlite.SqliteExtendedErrorCode));
         }
     }
 }
