@@ -6,6 +6,7 @@ namespace QuabeTix.CommonApp.Schema
 {
     [Serializable]
     [DataContract]
+    [Microsoft.EntityFrameworkCore.Index(nameof(Key), nameof(InstanceID), nameof(company), IsUnique = true, Name = "IX_CustomUserSetting_KeyInstanceIDcompanyActive")]
     public class CustomUserSetting : DataEntityBase
     {
 		[DataMember]

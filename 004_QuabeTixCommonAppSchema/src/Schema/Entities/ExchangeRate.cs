@@ -7,6 +7,7 @@ namespace QuabeTix.CommonApp.Schema
 {
     [Serializable]
     [DataContract]
+    [Microsoft.EntityFrameworkCore.Index(nameof(company), nameof(InstanceID), nameof(BaseCurrencyEntityID), nameof(CurrencyEntityID), nameof(Date), nameof(Type), IsUnique = true, Name = "IX_BaseCurre_Currency_Date_Type")]
     public class ExchangeRate : DataEntityBase
     {
         [DataMember]

@@ -6,6 +6,7 @@ namespace QuabeTix.CommonApp.Schema
 {
     [Serializable()]
     [DataContract()]
+    [Microsoft.EntityFrameworkCore.Index(nameof(company), nameof(CultureID), nameof(ExternalID), nameof(Field), IsUnique = true, Name = "CultureFieldRelationship_IX_CultureExtField")]
     public class CultureFieldRelationship : DataEntityBase
     {
         [DataMember()]

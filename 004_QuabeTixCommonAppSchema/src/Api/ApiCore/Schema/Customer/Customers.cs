@@ -14,6 +14,7 @@ namespace QuabeTix.CommonApp.Schema
     /// </summary>
     [Serializable()]
     [DataContract()]
+    [Microsoft.EntityFrameworkCore.Index(nameof(company), nameof(InstanceID), nameof(Code), IsUnique = true, Name = "IX_Customer_UniqueCode")]
     public class Customer : DataEntityBase
     {
         /// <summary>
