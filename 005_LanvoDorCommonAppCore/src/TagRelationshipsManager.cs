@@ -331,6 +331,7 @@ namespace LanvoDor.CommonApp.Core
                 var relationData = new TagRelationWithTag();
                 relationData.Tag = GenerateTag(item.TagName, item.Description, identityWorkID, instanceID);
                 relationData.ToRelate = item.ToRelate;
+                relationData.ToRelate.ForEach(x => x.TagID = relationData.Tag.ID);
                 result.Add(relationData);
             }
             return result;
@@ -359,6 +360,7 @@ namespace LanvoDor.CommonApp.Core
                 Name = tagName,
                 Description = description,
                 CreationDate = DateTime.UtcNow,
+                StatusID = 1,
                 company = identityWorkID,
                 InstanceID = instanceID,
                 user = identityWorkID

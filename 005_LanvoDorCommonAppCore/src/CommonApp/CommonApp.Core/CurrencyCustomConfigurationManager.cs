@@ -176,6 +176,7 @@ namespace LanvoDor.CommonApp.Core
             result.CurrencyConfigurationOrDefault = new List<CurrencyConfigurationOrDefault>();
 
             var middleResult = await repository.FindAsync(currencyCustomGetParams.ExpressionToFind, null, 0, 0, null, currencyCustomGetParams.CompanyId);
+            FindRelatedData(middleResult);
 
             CurrencyConfigurationClient configClient = new CurrencyConfigurationClient(String.Empty, ClientConfiguration.ClientAdapter.Internal);
             var configurations = configClient.GetAll(new PagingParams() { PageSize = pageSize, PageNumber = pageNumber });

@@ -153,7 +153,7 @@ namespace LanvoDor.CommonApp.Core
                 {
                     Year = year
                 };
-                banking.Rates = bankingRecords.Select(dbRate => new SimpleExchangeRate
+                banking.Rates = bankingRecords.Where(dbRate => dbRate.Date.Year == year).Select(dbRate => new SimpleExchangeRate
                 {
                     ID = dbRate.ID,
                     Rate = dbRate.Rate,
@@ -166,7 +166,7 @@ namespace LanvoDor.CommonApp.Core
                     Year = year
                 };
 
-                acounting.Rates = accountingRecords.Select(dbRate => new SimpleExchangeRate
+                acounting.Rates = accountingRecords.Where(dbRate => dbRate.Date.Year == year).Select(dbRate => new SimpleExchangeRate
                 {
                     ID = dbRate.ID,
                     Rate = dbRate.Rate,
