@@ -58,6 +58,9 @@ namespace Program.Tests
             customer.Code = customers.GetNextFolio(company, instance).NextFolio;
             customers.Create(new List<Customer> { customer }, company);
             Assert.Equal(2, customers.GetNextFolio(company, instance).NextFolio);
+            Customer twin = customers.GenerateCustomerObject();
+            (twin.company, twin.InstanceID, twin.Code) = (company, instance, customer.Code);
+            Assert.Equal(2812, Assert.Throws<CustomerException>(() => customers.Create(new List<Customer> { twin }, company)).ErrorCode);
 
             var entities = new CustomerEntityClient(Auth, Local.Local);
             CustomerEntity entity = entities.GenerateCustomerObject(instance, company);

@@ -12,6 +12,7 @@ using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
 using LanvoDor.Common.Base.Schema;
+using LanvoDor.Common.ManageException;
 using LanvoDor.CommonApp.Core;
 using LanvoDor.Storage.CommonApp.Provider;
 using QuabeTix.CommonApp.Client;
@@ -122,6 +123,13 @@ namespace Program.Tests
                 ToRelate = new List<ITagRelation> { new TagRelationImpl(account, "Bancos", AccountType) } } }, Company, Instance);
 
             Assert.Equal(name, relations.GetTagByExternalId(account, Company, Instance).Tags.Single().Name);
+
+            string newName = "Nueva " + Guid.NewGuid().ToString("N");
+            Guid other = Guid.NewGuid();
+            lock (Accounts) Accounts.Add(other);
+            relations.CreateWithTag(new List<TagRelationWithTagClientData> { new TagRelationWithTagClientData { TagName = newName, Description = "Caja chica",
+                ToRelate = new List<ITagRelation> { new TagRelationImpl(other, "Caja", AccountType) } } }, Company, Instance);
+            Assert.Equal(newName, relations.GetTagByExternalId(other, Company, Instance).Tags.Single().Name);
         }
 
         [Fact]
@@ -154,6 +162,14 @@ namespace Program.Tests
             rates.Create(new List<ExchangeRate> { rate }, Company);
             var read = rates.GetExchangeRateCurrenciesDate(rate.CurrencyEntityID, rate.BaseCurrencyEntityID, Instance, Company, new DateTime(2024, 3, 15, 9, 0, 0));
             Assert.Equal(rate.Rate, read.Rates.Single().Rate);
+            ExchangeRate older = rates.GenerateExchangeRateObject();
+            older.InstanceID = Instance;
+            older.BaseCurrencyEntityID = rate.BaseCurrencyEntityID;
+            older.CurrencyEntityID = rate.CurrencyEntityID;
+            older.Date = new DateTime(2023, 6, 1);
+            rates.Create(new List<ExchangeRate> { older }, Company);
+            var history = rates.GetExchangeHistory(new List<int> { 2023, 2024 }, rate.BaseCurrencyEntityID, rate.CurrencyEntityID, Company, Instance).AccountingHistory;
+            Assert.Equal(new[] { older.ID, rate.ID }, history.Select(h => h.Rates.Single().ID));
 
             string code = new string(Guid.NewGuid().ToString("N").Where(char.IsLetter).Take(3).ToArray()).ToUpper().PadRight(3, 'X');
             var currency = Currencies.CurrencyEntityClient.GenerateCurrencyEntityObject(code, "Peso", "Peso mexicano");
@@ -169,6 +185,8 @@ namespace Program.Tests
             var enabled = custom.GetCustomByPrimaryKeyOrDefault(new GetCustomByPrimaryKeyOrDefaultParams { Params = key, CurrencyId = currency.ID }).CurrencyConfigurationWithDefault;
             Assert.False(enabled.IsDefault);
             Assert.Equal("pesos", enabled.Configuration.PluralName);
+            var all = custom.Get(c => c.company == Company && c.InstanceID == Instance, Company, Instance, Guid.Empty).CurrencyConfigurationOrDefault;
+            Assert.Equal(code, all.Single(c => !c.IsDefault).Configuration.Currency.Code);
         }
 
         [Fact]
@@ -222,6 +240,33 @@ namespace Program.Tests
             rate.Rate = 0m;
             var refused = Assert.Throws<ExchangeRateException>(() => rates.Create(new List<ExchangeRate> { rate }, Company));
             Assert.Equal(ExchangeRateExceptionConstants.CODE_ERROR_EXCHANGE_RATE_RATE, refused.ErrorCode);
+        }
+
+        [Fact]
+        public void DuplicatesAreRefusedByTheirManagers()
+        {
+            var settings = new CustomUserSettingClient(Auth, Local.Local);
+            CustomUserSetting setting = settings.GenerateCustomUserSettingObject(), sameKey = settings.GenerateCustomUserSettingObject();
+            sameKey.InstanceID = setting.InstanceID;
+            settings.Create(new List<CustomUserSetting> { setting }, Company);
+            Assert.Equal(CustomUserSettingConstant.CODE_ERROR_KEY_REPEAT, Assert.ThrowsAny<BaseException>(() => settings.Create(new List<CustomUserSetting> { sameKey }, Company)).ErrorCode);
+
+            var cultures = new CultureFieldRelationshipClient(Auth, Local.Local);
+            CultureFieldRelationship field = cultures.GenerateCultureFieldRelationshipObject(), sameField = cultures.GenerateCultureFieldRelationshipObject(), sameId = cultures.GenerateCultureFieldRelationshipObject();
+            sameField.CultureID = field.CultureID;
+            sameField.ExternalID = field.ExternalID;
+            sameId.ID = field.ID;
+            cultures.Create(new List<CultureFieldRelationship> { field }, Company);
+            Assert.Equal(CultureFieldRelationshipExceptionConstants.CODE_ERROR_CFR_UNIQUE_INDEX_DUPLICATED, Assert.ThrowsAny<BaseException>(() => cultures.Create(new List<CultureFieldRelationship> { sameField }, Company)).ErrorCode);
+            Assert.Equal(CultureFieldRelationshipExceptionConstants.CODE_ERROR_CFR_ID_DUPLICATED, Assert.ThrowsAny<BaseException>(() => cultures.Create(new List<CultureFieldRelationship> { sameId }, Company)).ErrorCode);
+
+            var rates = new ExchangeRateClient(Auth, Local.Local);
+            ExchangeRate rate = rates.GenerateExchangeRateObject(), sameDay = rates.GenerateExchangeRateObject(), sameRateId = rates.GenerateExchangeRateObject();
+            (sameDay.InstanceID, sameDay.BaseCurrencyEntityID, sameDay.CurrencyEntityID, sameDay.Date) = (rate.InstanceID, rate.BaseCurrencyEntityID, rate.CurrencyEntityID, rate.Date);
+            sameRateId.ID = rate.ID;
+            rates.Create(new List<ExchangeRate> { rate }, Company);
+            Assert.Equal(ExchangeRateExceptionConstants.CODE_ERROR_EXCHANGE_RATE_DUPLICATE_CONCEPTUAL_KEY, Assert.ThrowsAny<BaseException>(() => rates.Create(new List<ExchangeRate> { sameDay }, Company)).ErrorCode);
+            Assert.Equal(ExchangeRateExceptionConstants.CODE_ERROR_EXCHANGE_RATE_DUPLICATE_ID, Assert.ThrowsAny<BaseException>(() => rates.Create(new List<ExchangeRate> { sameRateId }, Company)).ErrorCode);
         }
     }
 }
