@@ -14,4 +14,5 @@ builder.Services.AddSingleton(new TelemetryClient(new TelemetryConfiguration { C
 
 var app = builder.Build();
 app.MapControllers();
+app.Lifetime.ApplicationStopped.Register(() => app.Services.GetRequiredService<TelemetryClient>().Flush());
 app.Run();

@@ -1,7 +1,7 @@
 // Stand-in for the library Serialize.Linq (not served by NuGet here): an ExpressionNode carries a predicate as the C#
 // text of its body and the name of its parameter; ToBooleanExpression parses it back with DynamicExpresso.
 // ToExpressionNode first evaluates what does not depend on the parameter (captured values), then writes the C# text;
-// a captured list becomes an array of its literals; a captured value that has no C# literal (an object) is not supported.
+// a captured list (or array, whose Contains C# 14 binds to a span's) becomes an array of its literals; a captured value that has no C# literal (an object) is not supported.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -39,6 +39,9 @@ namespace Serialize.Linq.Extensions
                 case ParameterExpression p: return p.Name;
                 case ConstantExpression c: return Literal(c.Value);
                 case MemberExpression m: return (m.Expression == null ? m.Member.DeclaringType.Name : Write(m.Expression)) + "." + m.Member.Name;
+                case MethodCallExpression call when call.Type.IsByRefLike: return Write(call.Arguments[0]); // C# 14: an array's conversion to a span
+                case MethodCallExpression call when call.Method.DeclaringType == typeof(MemoryExtensions): // an array's Contains: written as a list's
+                    return Write(call.Arguments[0]) + "." + call.Method.Name + "(" + string.Join(", ", call.Arguments.Skip(1).Select(Write)) + ")";
                 case MethodCallExpression call:
                     return (call.Object == null ? call.Method.DeclaringType.Name : Write(call.Object)) + "." + call.Method.Name
                         + "(" + string.Join(", ", call.Arguments.Select(Write)) + ")";
@@ -89,7 +92,7 @@ namespace Serialize.Linq.Extensions
 
             public override Expression Visit(Expression node)
             {
-                if (node == null || node is ConstantExpression || Uses(node)) return base.Visit(node);
+                if (node == null || node is ConstantExpression || node.Type.IsByRefLike || Uses(node)) return base.Visit(node);
                 return Expression.Constant(Expression.Lambda(node).Compile().DynamicInvoke(), node.Type);
             }
 
