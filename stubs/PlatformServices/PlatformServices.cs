@@ -1,14 +1,31 @@
-// Stand-in for the sign-in platform's session and permission services, which are not in this code; runs on 127.0.0.1.
+// Stand-in for the platform's outside services, which are not in this code; runs on 127.0.0.1 and answers from its settings
+// (command line --Key=value):
 // POST Session/Validate {IdentityID, TokenID} answers {"Session":{…}} when "identity|token" is one of the settings Sessions;
 // POST Permission/Validate {IdentityID, PermissionsIds} answers {"IsValid":…}: true when every "identity|permission" is
 // one of the settings Permissions.
+// POST ACS {Name, Password} (the ACS sign-in, setting ACSService) answers a new access token for a "name|password" of the
+// settings ServiceCredentials, 401 for others.
+// POST {type}/FindEntitiesById, GetTagRelatedEntityById, GetTagRelatedEntitySummaryById (the per-type entity services of the
+// tag relationships, with a token of the sign-in) answer the asked Identifiers that are among the "type|id|description" of the
+// settings Entities.
+// POST query (the API.AI agent, setting ApiAIService) answers the query's first word as the intent, the rest as the speech.
+// POST {Service}/{Operation} (the platform's REST services of the 002 and 008 Proxy adapters) answers, as the framework's
+// JSON, what the method {Operation} of the Local adapter {Service}ClientLocal or Base{Service}ClientLocal answers for the body
+// read with the framework's JsonSerializer: the whole body for a method of one parameter, else its members of the parameters'
+// names, or the items of a posted array.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.Json;
+using LanvoDor.Common.Library.Public;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
+using QuabeTix.CommonApp.Schema;
+using Serializer = LanvoDor.Common.Library.Public.JsonSerializer;
 
 namespace LanvoDor.PlatformServices
 {
@@ -26,6 +43,12 @@ namespace LanvoDor.PlatformServices
             var app = WebApplication.Create(args);
             var sessions = app.Configuration.GetSection("Sessions").Get<string[]>() ?? new string[0];
             var permissions = app.Configuration.GetSection("Permissions").Get<string[]>() ?? new string[0];
+            var credentials = app.Configuration.GetSection("ServiceCredentials").Get<string[]>() ?? new string[0];
+            var entities = (app.Configuration.GetSection("Entities").Get<string[]>() ?? new string[0]).Select(e => e.Split('|'))
+                .Select(e => new TagRelationImpl(Guid.Parse(e[1]), e[2], Guid.Parse(e[0]))).ToList();
+            var tokens = new ConcurrentDictionary<string, bool>();
+            var locals = new[] { "QuabeTix.CommonEntities.Client", "QuabeTix.CommonApp.Client" }
+                .SelectMany(a => Assembly.Load(a).GetExportedTypes()).Where(t => t.Name.EndsWith("ClientLocal")).ToList();
 
             app.MapPost("/Session/Validate", (SessionQuery query) => sessions.Contains($"{query.IdentityID}|{query.TokenID}")
                 ? Results.Json(new { Session = new { ID = query.TokenID, Status = 1, query.IdentityID, Attributes = new Dictionary<string, string>() } }, Plain)
@@ -34,8 +57,61 @@ namespace LanvoDor.PlatformServices
             {
                 IsValid = query.PermissionsIds != null && query.PermissionsIds.All(p => permissions.Contains($"{query.IdentityID}|{p}"))
             }, Plain));
+            app.MapPost("/ACS", (Credential credential) =>
+            {
+                if (!credentials.Contains($"{credential.Name}|{credential.Password}")) return Results.Unauthorized();
+                string token = $"WRAP access_token=\"{Guid.NewGuid()}\"";
+                tokens[token] = true;
+                return Results.Json(new { AccessToken = new { AuthorizationHeader = token } }, Plain);
+            });
+            app.MapPost("/{type:guid}/{operation}", (Guid type, string operation, EntityQuery query, HttpRequest request) =>
+            {
+                if (!tokens.ContainsKey(request.Headers.Authorization.ToString())) return Results.Unauthorized();
+                var known = entities.Where(e => e.TagRelationId == type && query.Identifiers.Contains(e.ID)).ToList();
+                object answer = operation switch
+                {
+                    TagRelationFinderServiceConstants.FIND_ENTITIES_BY_ID => new FindEntitiesByIdResult { EntityIds = known.Select(e => e.ID).ToList() },
+                    TagRelationFinderServiceConstants.GET_TAG_RELATED_ENTITY_BY_ID => new GetTagRelatedEntityByIdResult
+                        { AssemblyTypeName = known.GetType().AssemblyQualifiedName, SerializedEntities = known.SerializeObject() },
+                    TagRelationFinderServiceConstants.GET_TAG_RELATED_ENTITY_SUMMARY_BY_ID => new GetTagRelatedEntitySummaryByIdResult { EntitiesSummary = known },
+                    _ => null
+                };
+                return answer == null ? Results.NotFound() : Results.Text(answer.SerializeObject(), "application/json");
+            });
+            app.MapPost("/query", (AgentQuery query) =>
+            {
+                string[] words = query.Query.Split(' ', 2);
+                return Results.Json(new
+                {
+                    id = Guid.NewGuid().ToString(), sessionId = query.SessionId,
+                    result = new { resolvedQuery = query.Query, actionIncomplete = false, parameters = new Dictionary<string, object>(),
+                        metadata = new { intentId = Guid.NewGuid().ToString(), intentName = words[0] },
+                        fulfillment = new { messages = new[] { new { type = 0, speech = words.Length > 1 ? words[1] : "" } } } }
+                }, Plain);
+            });
+            app.MapPost("/{service}/{operation}", async (string service, string operation, HttpRequest request) =>
+            {
+                Type local = locals.FirstOrDefault(t => t.Name == service + "ClientLocal" || t.Name == "Base" + service + "ClientLocal");
+                MethodInfo method = local?.GetMethods().FirstOrDefault(m => m.Name == operation);
+                if (method == null) return Results.NotFound();
+                string body = await new StreamReader(request.Body).ReadToEndAsync();
+                object result = method.Invoke(Activator.CreateInstance(local, request.Headers.Authorization.ToString()), Arguments(method.GetParameters(), body));
+                return Results.Text(result.SerializeObject(), "application/json");
+            });
             return app;
         }
+
+        private static object[] Arguments(ParameterInfo[] parameters, string body)
+        {
+            if (parameters.Length == 1) return new[] { Read(body, parameters[0].ParameterType) };
+            JsonElement json = JsonDocument.Parse(body).RootElement;
+            return parameters.Select((p, i) => json.ValueKind == JsonValueKind.Array ? Read(json[i].GetRawText(), p.ParameterType)
+                : json.EnumerateObject().Where(m => string.Equals(m.Name, p.Name, StringComparison.OrdinalIgnoreCase))
+                    .Select(m => Read(m.Value.GetRawText(), p.ParameterType)).FirstOrDefault()).ToArray();
+        }
+
+        private static object Read(string json, Type type) => typeof(Serializer).GetMethod(nameof(Serializer.DeserializeObject))
+            .MakeGenericMethod(type).Invoke(null, new object[] { json });
 
         public class SessionQuery
         {
@@ -47,6 +123,23 @@ namespace LanvoDor.PlatformServices
         {
             public Guid IdentityID { get; set; }
             public List<Guid> PermissionsIds { get; set; }
+        }
+
+        public class Credential
+        {
+            public string Name { get; set; }
+            public string Password { get; set; }
+        }
+
+        public class EntityQuery
+        {
+            public List<Guid> Identifiers { get; set; }
+        }
+
+        public class AgentQuery
+        {
+            public string Query { get; set; }
+            public string SessionId { get; set; }
         }
     }
 }

@@ -1,12 +1,9 @@
 // Jobs J17-J21 through the 008 facades (Local adapters, in-process 005 managers) on the SQLite file of CommonEntitiesTests;
-// J21 against a stand-in of the Api.AI service on 127.0.0.1.
+// J21 against the Api.AI agent of stubs/PlatformServices on 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Runtime.CompilerServices;
-using System.Text.Json;
 using LanvoDor.CommonApp.Core;
 using LanvoDor.LocalStorage.ManageException;
 using QuabeTix.CommonApp.Client;
@@ -107,43 +104,14 @@ namespace Program.Tests
         [Fact]
         public void J21_ActionReadFromAText()
         {
-            using (var listener = new HttpListener())
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                listener.Start();
-                listener.BeginGetContext(ar => AnswerQuery(listener.EndGetContext(ar)), null);
-                Environment.SetEnvironmentVariable("ApiAIService", "http://127.0.0.1:" + port + "/");
+            Environment.SetEnvironmentVariable("ApiAIService", PlatformStandIn.Start());
+            Guid session = Guid.NewGuid();
+            var action = new AIClient(Auth, Local.Local).GetActionFromText(ComandAgentEnum.Accounting, "crear póliza de ingresos", session, APIAI.Google);
 
-                Guid session = Guid.NewGuid();
-                var action = new AIClient(Auth, Local.Local).GetActionFromText(ComandAgentEnum.Accounting, "crear póliza de ingresos", session, APIAI.Google);
-
-                Assert.Equal("crear póliza de ingresos", action.ResolvedQuery);
-                Assert.Equal("crear", action.IntentName);
-                Assert.Equal(session, action.SessionID);
-                Assert.Equal("póliza de ingresos", action.Messages.Single().speech);
-            }
-        }
-
-        /// <summary>Stand-in of the agent: the intent is the first word of the query, the answer the rest.</summary>
-        private static void AnswerQuery(HttpListenerContext http)
-        {
-            using (JsonDocument request = JsonDocument.Parse(http.Request.InputStream))
-            {
-                string query = request.RootElement.GetProperty("query").GetString();
-                string[] words = query.Split(' ', 2);
-                byte[] body = JsonSerializer.SerializeToUtf8Bytes(new {
-                    id = Guid.NewGuid().ToString(), sessionId = request.RootElement.GetProperty("sessionId").GetString(),
-                    result = new { resolvedQuery = query, actionIncomplete = false, parameters = new Dictionary<string, object>(),
-                        metadata = new { intentId = Guid.NewGuid().ToString(), intentName = words[0] },
-                        fulfillment = new { messages = new[] { new { type = 0, speech = words[1] } } } } });
-                http.Response.ContentType = "application/json";
-                http.Response.OutputStream.Write(body, 0, body.Length);
-                http.Response.Close();
-            }
+            Assert.Equal("crear póliza de ingresos", action.ResolvedQuery);
+            Assert.Equal("crear", action.IntentName);
+            Assert.Equal(session, action.SessionID);
+            Assert.Equal("póliza de ingresos", action.Messages.Single().speech);
         }
 
         [Fact]

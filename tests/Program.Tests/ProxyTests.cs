@@ -1,14 +1,10 @@
-// J22: the 002 and 008 facades with ClientAdapter.Proxy, against a stand-in of the platform's REST services on
-// 127.0.0.1 that reads each posted *Params with the framework's JsonSerializer and runs it through the Local adapter.
+// J22: the 002 and 008 facades with ClientAdapter.Proxy, against stubs/PlatformServices on 127.0.0.1, which reads each
+// posted *Params with the framework's JsonSerializer and runs it through the Local adapter.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
+using System.Linq;
 using System.Runtime.CompilerServices;
-using System.Text;
-using System.Threading.Tasks;
-using LanvoDor.Common.Library.Public;
+using LanvoDor.PlatformServices;
 using QuabeTix.CommonApp.Client;
 using QuabeTix.CommonApp.Schema;
 using QuabeTix.CommonEntities.Client;
@@ -18,61 +14,27 @@ using Remote = QuabeTix.CommonEntities.Client.ClientConfiguration.ClientAdapter;
 
 namespace Program.Tests
 {
-    /// <summary>The platform's services: POST /{service}/{endpoint} answers what the Local adapter answers for the posted parameters.</summary>
-    public sealed class PlatformServiceStandIn : IDisposable
+    /// <summary>stubs/PlatformServices, started on a free 127.0.0.1 port with the given settings: its URL.</summary>
+    internal static class PlatformStandIn
     {
-        private readonly HttpListener listener = new HttpListener();
-
-        private static readonly Dictionary<string, Func<string, object>> endpoints = new Dictionary<string, Func<string, object>>
+        internal static string Start(params string[] settings)
         {
-            ["ZipPostal/Get"] = body => { var p = body.DeserializeObject<GetZipPostalParams>(); return new ZipPostalClientLocal("").Get(p.predicate, p.IdentityWorkID); },
-            ["ZipPostal/GetByID"] = body => new ZipPostalClientLocal("").GetByID(body.DeserializeObject<string>()),
-            ["Address/Create"] = body => new BaseAddressClientLocal("").Create(body.DeserializeObject<CreateAddressParams>()),
-            ["Address/Get"] = body => { var p = body.DeserializeObject<GetAddressParams>(); return new BaseAddressClientLocal("").Get(p.Expression, p.IdentityWorkID); },
-        };
+            var platform = PlatformServicesHost.Build(settings.Append("--urls=http://127.0.0.1:0").ToArray());
+            platform.StartAsync().Wait();
+            return platform.Urls.First() + "/";
+        }
+    }
 
-        public PlatformServiceStandIn()
+    public class ProxyTests
+    {
+        private const string Auth = "Bearer token";
+
+        static ProxyTests()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string uri = $"http://127.0.0.1:{((IPEndPoint)free.LocalEndpoint).Port}/";
-            free.Stop();
-            listener.Prefixes.Add(uri);
-            listener.Start();
-            Task.Run(Serve);
+            string uri = PlatformStandIn.Start();
             Environment.SetEnvironmentVariable("ZipPostalService", uri + "ZipPostal/");
             Environment.SetEnvironmentVariable("AddressService", uri + "Address/");
         }
-
-        private async Task Serve()
-        {
-            while (listener.IsListening)
-            {
-                HttpListenerContext context;
-                try { context = await listener.GetContextAsync(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
-                string reply;
-                try
-                {
-                    string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-                    reply = endpoints[context.Request.Url.AbsolutePath.Trim('/')](body).SerializeObject();
-                }
-                catch (Exception e)
-                {
-                    context.Response.StatusCode = 500;
-                    reply = e.ToString();
-                }
-                byte[] bytes = Encoding.UTF8.GetBytes(reply);
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.Close();
-            }
-        }
-
-        public void Dispose() => listener.Close();
-    }
-
-    public class ProxyTests : IClassFixture<PlatformServiceStandIn>
-    {
-        private const string Auth = "Bearer token";
 
         [Fact]
         public void J22_ZipCodesThroughTheProxy_ByPredicateAndByID()
@@ -95,7 +57,8 @@ namespace Program.Tests
 
             addresses.Create(new CreateAddressParams { Address = new List<BaseAddress> { address }, IdentityWorkID = address.company });
 
-            Assert.Equal("44100", Assert.Single(addresses.Get(a => a.ID == address.ID, address.company).Address).ZipCode);
+            Guid[] ids = { address.ID };
+            Assert.Equal("44100", Assert.Single(addresses.Get(a => ids.Contains(a.ID), address.company).Address).ZipCode);
         }
 
         [Fact]
