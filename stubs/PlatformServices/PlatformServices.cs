@@ -12,7 +12,8 @@
 // POST {Service}/{Operation} (the platform's REST services of the 002 and 008 Proxy adapters) answers, as the framework's
 // JSON, what the method {Operation} of the Local adapter {Service}ClientLocal or Base{Service}ClientLocal answers for the body
 // read with the framework's JsonSerializer: the whole body for a method of one parameter, else its members of the parameters'
-// names, or the items of a posted array.
+// names (a parameter that no member names takes the next member that names no parameter), or the items of a posted array;
+// the adapter's error answers 500 with its message.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -95,8 +96,15 @@ namespace LanvoDor.PlatformServices
                 MethodInfo method = local?.GetMethods().FirstOrDefault(m => m.Name == operation);
                 if (method == null) return Results.NotFound();
                 string body = await new StreamReader(request.Body).ReadToEndAsync();
-                object result = method.Invoke(Activator.CreateInstance(local, request.Headers.Authorization.ToString()), Arguments(method.GetParameters(), body));
-                return Results.Text(result.SerializeObject(), "application/json");
+                try
+                {
+                    object result = method.Invoke(Activator.CreateInstance(local, request.Headers.Authorization.ToString()), Arguments(method.GetParameters(), body));
+                    return Results.Text(result.SerializeObject(), "application/json");
+                }
+                catch (TargetInvocationException e)
+                {
+                    return Results.Text(e.InnerException.Message, statusCode: StatusCodes.Status500InternalServerError);
+                }
             });
             return app;
         }
@@ -105,9 +113,12 @@ namespace LanvoDor.PlatformServices
         {
             if (parameters.Length == 1) return new[] { Read(body, parameters[0].ParameterType) };
             JsonElement json = JsonDocument.Parse(body).RootElement;
-            return parameters.Select((p, i) => json.ValueKind == JsonValueKind.Array ? Read(json[i].GetRawText(), p.ParameterType)
-                : json.EnumerateObject().Where(m => string.Equals(m.Name, p.Name, StringComparison.OrdinalIgnoreCase))
-                    .Select(m => Read(m.Value.GetRawText(), p.ParameterType)).FirstOrDefault()).ToArray();
+            if (json.ValueKind == JsonValueKind.Array) return parameters.Select((p, i) => Read(json[i].GetRawText(), p.ParameterType)).ToArray();
+            var members = json.ValueKind == JsonValueKind.Object ? json.EnumerateObject().ToList() : new List<JsonProperty>();
+            Func<JsonProperty, ParameterInfo, bool> named = (m, p) => string.Equals(m.Name, p.Name, StringComparison.OrdinalIgnoreCase);
+            var others = new Queue<JsonProperty>(members.Where(m => !parameters.Any(p => named(m, p)))); // taken in order by the parameters that no member names
+            return parameters.Select(p => members.Any(m => named(m, p)) ? Read(members.First(m => named(m, p)).Value.GetRawText(), p.ParameterType)
+                : others.Count > 0 ? Read(others.Dequeue().Value.GetRawText(), p.ParameterType) : null).ToArray();
         }
 
         private static object Read(string json, Type type) => typeof(Serializer).GetMethod(nameof(Serializer.DeserializeObject))
