@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using LanvoDor.Common.Base.Schema;
 using LanvoDor.CommonEntities.Core;
 using LanvoDor.Storage.CommonEntities.Provider;
 using QuabeTix.CommonEntities.Client;
