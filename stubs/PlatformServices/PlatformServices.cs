@@ -13,7 +13,9 @@
 // JSON, what the method {Operation} of the Local adapter {Service}ClientLocal or Base{Service}ClientLocal answers for the body
 // read with the framework's JsonSerializer: the whole body for a method of one parameter, else its members of the parameters'
 // names (a parameter that no member names takes the next member that names no parameter), or the items of a posted array;
-// the adapter's error answers 500 with its message.
+// where the adapter's method can't take them (a value that its parameter's type can't read, or with a member that the type
+// doesn't name), the method {Operation} of one parameter of the manager {Service}Manager (005, 012) takes the whole body;
+// the adapter's or manager's error answers 500 with its message.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -50,6 +52,8 @@ namespace LanvoDor.PlatformServices
             var tokens = new ConcurrentDictionary<string, bool>();
             var locals = new[] { "QuabeTix.CommonEntities.Client", "QuabeTix.CommonApp.Client" }
                 .SelectMany(a => Assembly.Load(a).GetExportedTypes()).Where(t => t.Name.EndsWith("ClientLocal")).ToList();
+            var managers = new[] { "LanvoDor.CommonApp.Core", "QuabeTix.CommonEntities.Core" }
+                .SelectMany(a => Assembly.Load(a).GetExportedTypes()).Where(t => t.Name.EndsWith("Manager")).ToList();
 
             app.MapPost("/Session/Validate", (SessionQuery query) => sessions.Contains($"{query.IdentityID}|{query.TokenID}")
                 ? Results.Json(new { Session = new { ID = query.TokenID, Status = 1, query.IdentityID, Attributes = new Dictionary<string, string>() } }, Plain)
@@ -96,9 +100,16 @@ namespace LanvoDor.PlatformServices
                 MethodInfo method = local?.GetMethods().FirstOrDefault(m => m.Name == operation);
                 if (method == null) return Results.NotFound();
                 string body = await new StreamReader(request.Body).ReadToEndAsync();
+                string[] values = Values(method.GetParameters(), body);
+                Type manager = managers.FirstOrDefault(t => t.Name == service + "Manager");
+                MethodInfo managed = values.Zip(method.GetParameters(), Takes).All(t => t) ? null
+                    : manager?.GetMethods().FirstOrDefault(m => m.Name == operation && m.GetParameters().Length == 1);
                 try
                 {
-                    object result = method.Invoke(Activator.CreateInstance(local, request.Headers.Authorization.ToString()), Arguments(method.GetParameters(), body));
+                    object result = managed != null
+                        ? managed.Invoke(manager.GetProperty("Instance").GetValue(null), new[] { Read(body, managed.GetParameters()[0].ParameterType) })
+                        : method.Invoke(Activator.CreateInstance(local, request.Headers.Authorization.ToString()),
+                            values.Zip(method.GetParameters(), (v, p) => v == null ? null : Read(v, p.ParameterType)).ToArray());
                     return Results.Text(result.SerializeObject(), "application/json");
                 }
                 catch (TargetInvocationException e)
@@ -109,16 +120,33 @@ namespace LanvoDor.PlatformServices
             return app;
         }
 
-        private static object[] Arguments(ParameterInfo[] parameters, string body)
+        /// <summary>The posted JSON that each parameter takes (null where none).</summary>
+        private static string[] Values(ParameterInfo[] parameters, string body)
         {
-            if (parameters.Length == 1) return new[] { Read(body, parameters[0].ParameterType) };
+            if (parameters.Length == 1) return new[] { body };
             JsonElement json = JsonDocument.Parse(body).RootElement;
-            if (json.ValueKind == JsonValueKind.Array) return parameters.Select((p, i) => Read(json[i].GetRawText(), p.ParameterType)).ToArray();
+            if (json.ValueKind == JsonValueKind.Array) return parameters.Select((p, i) => json[i].GetRawText()).ToArray();
             var members = json.ValueKind == JsonValueKind.Object ? json.EnumerateObject().ToList() : new List<JsonProperty>();
             Func<JsonProperty, ParameterInfo, bool> named = (m, p) => string.Equals(m.Name, p.Name, StringComparison.OrdinalIgnoreCase);
             var others = new Queue<JsonProperty>(members.Where(m => !parameters.Any(p => named(m, p)))); // taken in order by the parameters that no member names
-            return parameters.Select(p => members.Any(m => named(m, p)) ? Read(members.First(m => named(m, p)).Value.GetRawText(), p.ParameterType)
-                : others.Count > 0 ? Read(others.Dequeue().Value.GetRawText(), p.ParameterType) : null).ToArray();
+            return parameters.Select(p => members.Any(m => named(m, p)) ? members.First(m => named(m, p)).Value.GetRawText()
+                : others.Count > 0 ? others.Dequeue().Value.GetRawText() : null).ToArray();
+        }
+
+        /// <summary>Whether the parameter's type reads the value, every member of it named (a predicate is read as text).</summary>
+        private static bool Takes(string json, ParameterInfo parameter)
+        {
+            if (json == null || typeof(System.Linq.Expressions.Expression).IsAssignableFrom(parameter.ParameterType)) return true;
+            try
+            {
+                Newtonsoft.Json.JsonConvert.DeserializeObject(json, parameter.ParameterType,
+                    new Newtonsoft.Json.JsonSerializerSettings { MissingMemberHandling = Newtonsoft.Json.MissingMemberHandling.Error });
+                return true;
+            }
+            catch (Newtonsoft.Json.JsonException)
+            {
+                return false;
+            }
         }
 
         private static object Read(string json, Type type) => typeof(Serializer).GetMethod(nameof(Serializer.DeserializeObject))

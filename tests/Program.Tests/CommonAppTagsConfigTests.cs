@@ -43,10 +43,10 @@ namespace Program.Tests
 
         private static readonly Guid Instance = Guid.NewGuid();
 
-        private static readonly Guid AccountType = Guid.NewGuid();
+        internal static readonly Guid AccountType = Guid.NewGuid();
 
         /// <summary>The accounts that the account service of stubs/PlatformServices knows.</summary>
-        private static readonly Guid Account = Guid.NewGuid(), CashAccount = Guid.NewGuid();
+        internal static readonly Guid Account = Guid.NewGuid(), CashAccount = Guid.NewGuid();
 
         static CommonAppTagsConfigTests()
         {

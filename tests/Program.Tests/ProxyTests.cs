@@ -1,5 +1,5 @@
 // J22: the 002 and 008 facades with ClientAdapter.Proxy, against stubs/PlatformServices on 127.0.0.1, which reads each
-// posted *Params with the framework's JsonSerializer and runs it through the Local adapter.
+// posted *Params with the framework's JsonSerializer and runs it through the Local adapter (or the service's manager).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,6 +34,8 @@ namespace Program.Tests
             string uri = PlatformStandIn.Start();
             Environment.SetEnvironmentVariable("ZipPostalService", uri + "ZipPostal/");
             Environment.SetEnvironmentVariable("AddressService", uri + "Address/");
+            RuntimeHelpers.RunClassConstructor(typeof(CommonAppTagsConfigTests).TypeHandle); // the entity services' settings
+            Environment.SetEnvironmentVariable("TagRelationshipsService", uri + "TagRelationships/");
         }
 
         [Fact]
@@ -59,6 +61,20 @@ namespace Program.Tests
 
             Guid[] ids = { address.ID };
             Assert.Equal("44100", Assert.Single(addresses.Get(a => ids.Contains(a.ID), address.company).Address).ZipCode);
+        }
+
+        [Fact]
+        public void J22_AccountRelatedWithANewTagThenReadThroughTheProxy()
+        {
+            Guid company = Guid.NewGuid(), instance = Guid.NewGuid();
+            var relations = new TagRelationshipsClient(Auth, QuabeTix.CommonApp.Client.ClientConfiguration.ClientAdapter.Proxy);
+            string name = "Remota " + Guid.NewGuid().ToString("N");
+
+            relations.CreateWithTag(new List<TagRelationWithTagClientData> { new TagRelationWithTagClientData { TagName = name, Description = "Bancos",
+                ToRelate = new List<ITagRelation> { new TagRelationImpl(CommonAppTagsConfigTests.Account, "Bancos", CommonAppTagsConfigTests.AccountType) } } },
+                company, instance);
+
+            Assert.Equal(name, Assert.Single(relations.GetTagByExternalId(CommonAppTagsConfigTests.Account, company, instance).Tags).Name);
         }
 
         [Fact]
