@@ -13,8 +13,9 @@
 // JSON, what the method {Operation} of the Local adapter {Service}ClientLocal or Base{Service}ClientLocal answers for the body
 // read with the framework's JsonSerializer: the whole body for a method of one parameter, else its members of the parameters'
 // names (a parameter that no member names takes the next member that names no parameter), or the items of a posted array;
-// where the adapter's method can't take them (a value that its parameter's type can't read, or with a member that the type
-// doesn't name), the method {Operation} of one parameter of the manager {Service}Manager (005, 012) takes the whole body;
+// where the adapter's method of several parameters can't take them (a value that its parameter's type can't read, or with a
+// member that the type doesn't name), the method {Operation} of one parameter of the manager {Service}Manager (005, 012) takes
+// the whole body;
 // the adapter's or manager's error answers 500 with its message.
 using System;
 using System.Collections.Concurrent;
@@ -102,7 +103,7 @@ namespace LanvoDor.PlatformServices
                 string body = await new StreamReader(request.Body).ReadToEndAsync();
                 string[] values = Values(method.GetParameters(), body);
                 Type manager = managers.FirstOrDefault(t => t.Name == service + "Manager");
-                MethodInfo managed = values.Zip(method.GetParameters(), Takes).All(t => t) ? null
+                MethodInfo managed = values.Length == 1 || values.Zip(method.GetParameters(), Takes).All(t => t) ? null
                     : manager?.GetMethods().FirstOrDefault(m => m.Name == operation && m.GetParameters().Length == 1);
                 try
                 {
