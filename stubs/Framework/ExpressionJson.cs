@@ -1,4 +1,4 @@
-// Stand-in for how the maker's LanvoDor.Common.Library.Public.JsonSerializer carries the [DataMember] predicates of the
+// Stand-in for how the maker's LanvoDor.Common.Library.Public.JsonSerializer carries the predicates of the
 // *Params (Expression<Func<T, bool>>) to the platform's REST services: a predicate travels as the Serialize.Linq
 // stand-in's ExpressionNode (its C# text, captured values folded to constants) and is parsed back the same way.
 using System;

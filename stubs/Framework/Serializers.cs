@@ -1,15 +1,19 @@
 // Stand-in for the maker's LanvoDor.Common.Library.Public serializers (JsonSerializer, SerializerXml) and its
-// ExpressionLambda helpers, not available anywhere: JSON through Newtonsoft.Json (predicates as in ExpressionJson.cs), XML through XmlSerializer.
+// ExpressionLambda helpers, not available anywhere: JSON through Newtonsoft.Json (predicates as in ExpressionJson.cs; every public
+// property, [DataMember] or not, [IgnoreDataMember]/[JsonIgnore] left out), XML through XmlSerializer.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq.Expressions;
+using Newtonsoft.Json.Serialization;
 using System.Xml.Serialization;
 
 namespace LanvoDor.Common.Library.Public
 {
     public static class JsonSerializer
     {
-        private static readonly Newtonsoft.Json.JsonSerializerSettings settings = new Newtonsoft.Json.JsonSerializerSettings { Converters = { new ExpressionJsonConverter() } };
+        internal static readonly Newtonsoft.Json.JsonSerializerSettings settings = new Newtonsoft.Json.JsonSerializerSettings
+            { Converters = { new ExpressionJsonConverter() }, ContractResolver = new PublicMembersResolver() };
 
         public static string SerializeObject<T>(this T obj) => Newtonsoft.Json.JsonConvert.SerializeObject(obj, settings);
 
@@ -18,6 +22,13 @@ namespace LanvoDor.Common.Library.Public
         public static string SerializeObjectNewtonsoft<T>(T obj) => Newtonsoft.Json.JsonConvert.SerializeObject(obj);
 
         public static T DeserializeObjectNewtonsoft<T>(string json) => Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
+
+        /// <summary>A [DataContract] type (its own or a base's) keeps its public members that have no [DataMember].</summary>
+        private class PublicMembersResolver : DefaultContractResolver
+        {
+            protected override IList<JsonProperty> CreateProperties(Type type, Newtonsoft.Json.MemberSerialization memberSerialization)
+                => base.CreateProperties(type, memberSerialization == Newtonsoft.Json.MemberSerialization.OptIn ? Newtonsoft.Json.MemberSerialization.OptOut : memberSerialization);
+        }
     }
 
     public static class SerializerXml

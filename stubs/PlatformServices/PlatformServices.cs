@@ -140,8 +140,11 @@ namespace LanvoDor.PlatformServices
             if (json == null || typeof(System.Linq.Expressions.Expression).IsAssignableFrom(parameter.ParameterType)) return true;
             try
             {
-                Newtonsoft.Json.JsonConvert.DeserializeObject(json, parameter.ParameterType,
-                    new Newtonsoft.Json.JsonSerializerSettings { MissingMemberHandling = Newtonsoft.Json.MissingMemberHandling.Error });
+                Newtonsoft.Json.JsonConvert.DeserializeObject(json, parameter.ParameterType, new Newtonsoft.Json.JsonSerializerSettings
+                {
+                    MissingMemberHandling = Newtonsoft.Json.MissingMemberHandling.Error,
+                    ContractResolver = Serializer.settings.ContractResolver, Converters = Serializer.settings.Converters
+                });
                 return true;
             }
             catch (Newtonsoft.Json.JsonException)

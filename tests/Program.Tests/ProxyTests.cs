@@ -36,6 +36,7 @@ namespace Program.Tests
             Environment.SetEnvironmentVariable("AddressService", uri + "Address/");
             RuntimeHelpers.RunClassConstructor(typeof(CommonAppTagsConfigTests).TypeHandle); // the entity services' settings
             Environment.SetEnvironmentVariable("TagRelationshipsService", uri + "TagRelationships/");
+            Environment.SetEnvironmentVariable("SupplierListService", uri + "Supplier/");
         }
 
         [Fact]
@@ -75,6 +76,23 @@ namespace Program.Tests
                 company, instance);
 
             Assert.Equal(name, Assert.Single(relations.GetTagByExternalId(CommonAppTagsConfigTests.Account, company, instance).Tags).Name);
+        }
+
+        [Fact]
+        public void J22_SupplierCreatedIfNotExistsThroughTheProxy_AKnownOneIsGivenBack()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(CommonEntitiesTests).TypeHandle); // the storage setting
+            Guid company = Guid.NewGuid();
+            var suppliers = new SupplierClient(Auth);
+            Supplier supplier = suppliers.GenerateSupplierListObject(company);
+            Assert.True(suppliers.CreateIfNotExists(supplier, supplier.InstanceID, company).Created);
+            Supplier again = suppliers.GenerateSupplierListObject(company);
+            (again.RFC, again.Name) = (supplier.RFC, supplier.Name);
+
+            CreateIfNotExistsSupplierResult known = suppliers.CreateIfNotExists(again, supplier.InstanceID, company);
+
+            Assert.False(known.Created);
+            Assert.Equal(supplier.ID, known.ExistingSupplier.ID);
         }
 
         [Fact]
