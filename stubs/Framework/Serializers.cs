@@ -5,8 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq.Expressions;
-using Newtonsoft.Json.Serialization;
 using System.Xml.Serialization;
+using Newtonsoft.Json.Serialization;
 
 namespace LanvoDor.Common.Library.Public
 {
