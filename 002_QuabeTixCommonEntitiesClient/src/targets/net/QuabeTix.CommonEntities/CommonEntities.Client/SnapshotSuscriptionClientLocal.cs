@@ -79,7 +79,9 @@ namespace QuabeTix.CommonEntities.Client
                 {
                     var parameters = new UpdateSnapshotSuscriptionParams();
                     parameters.SnapshotSuscription = entityToUpdate;
-                    return manager.Update(parameters);
+                    var result = manager.Update(parameters);
+                    ts.Complete();
+                    return result;
                 }
             }
         }
