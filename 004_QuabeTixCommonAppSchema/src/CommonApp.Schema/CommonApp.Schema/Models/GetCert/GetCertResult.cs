@@ -6,6 +6,7 @@ namespace QuabeTix.CommonApp.Schema
     [DataContract]
     public class GetCertResult 
     {
+        [DataMember]
         public List<Cert> cert { get; set; }
     }
 }
