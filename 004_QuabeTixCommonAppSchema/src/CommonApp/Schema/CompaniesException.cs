@@ -26,20 +26,20 @@ namespace QuabeTix.CommonApp.Schema
 
         public override BaseException getDefault(MethodBase methodBase, Exception innerException)
         {
-            return new InstanceException(
+            return new CompaniesException(
                  code: HashUtils.getHash(methodBase),
                  message: baseMessage,
                  innerException: innerException);
         }
         public override BaseException getDefault(MethodBase methodBase, string message)
         {
-            return new InstanceException(
+            return new CompaniesException(
                 code: HashUtils.getHash(methodBase),
                 message: message);
         }
         public override BaseException getDefault(MethodBase methodBase)
         {
-            return new InstanceException(
+            return new CompaniesException(
                 code: HashUtils.getHash(methodBase),
                 message: baseMessage);
         }
