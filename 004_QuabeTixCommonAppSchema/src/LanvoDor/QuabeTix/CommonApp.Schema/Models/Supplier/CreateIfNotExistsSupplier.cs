@@ -18,7 +18,9 @@ namespace QuabeTix.CommonApp.Schema
             this.ExistingSupplier = existingSupplier;
         }
 
+        [System.Runtime.Serialization.DataMember]
         public bool Created { get; set; }
+        [System.Runtime.Serialization.DataMember]
         public Supplier ExistingSupplier { get; set; }
     }
 }
