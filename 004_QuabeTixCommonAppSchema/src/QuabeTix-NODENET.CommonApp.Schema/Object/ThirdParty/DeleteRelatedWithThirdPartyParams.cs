@@ -10,6 +10,7 @@ namespace QuabeTix.CommonApp.Schema
         [DataMember]
         public Guid ThirdPartyID { set; get; }
 
+        [DataMember]
         public int Type { set; get; }
 
         public DeleteRelatedWithThirdPartyParams()
