@@ -11,6 +11,7 @@ namespace QuabeTix.CommonApp.Schema
         [DataMember]
         public Guid ID { set; get; }
 
+        [DataMember]
         public Guid InstanceID { set; get; }
 
         public GetThirdPartyByIDParams()
