@@ -5,6 +5,7 @@ namespace QuabeTix.CommonApp.Schema
     [DataContract]
     public class GetThirdPartyByIDResult
     {
+        [DataMember]
         public ThirdParty ThirdParty { set; get; }
 
         public GetThirdPartyByIDResult()
