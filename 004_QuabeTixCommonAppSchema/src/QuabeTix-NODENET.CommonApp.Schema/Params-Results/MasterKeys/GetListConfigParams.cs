@@ -12,6 +12,7 @@ namespace QuabeTix.CommonApp.Schema.Params_Results
         [DataMember]
         public Guid Company { get; set; }
 
+        [DataMember]
         public Guid InstanceID { get; set; }
 
         [DataMember]
