@@ -20,6 +20,7 @@ namespace QuabeTix.CommonApp.Schema
         /// <summary>
         /// Especifica la compañia a la cual pertenece la informacion consultada
         /// </summary>
+        [DataMember]
         public Guid InstanceID { get; set; }
     }
 }
