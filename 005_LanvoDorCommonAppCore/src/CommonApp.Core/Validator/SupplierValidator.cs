@@ -58,7 +58,9 @@ namespace QuabeTix.CommonApp.Validator
             rejectedSuppliers.AddRange(ValidateUniqueKeyInListFromImport(ref parameters));
             rejectedSuppliers.AddRange(ValidateUniqueCodeInBDDFromImport(ref parameters));
             rejectedSuppliers.AddRange(ValidateUniqueKeyInBDDFromImport(ref parameters));
-            rejectedSuppliers.Add(ValidateBankFromImport(parameters));
+            var bankRejection = ValidateBankFromImport(parameters);
+            if (bankRejection.Exception != null)
+                rejectedSuppliers.Add(bankRejection);
 
             return rejectedSuppliers;
         }
@@ -184,7 +186,7 @@ namespace QuabeTix.CommonApp.Validator
         {
             var vr = new ValidationReport();
 
-            var clientesRep = parameters.SupplierList.GroupBy(x => x.Code).Where(g => g.Count() > 1).SelectMany(y => y).ToList();
+            var clientesRep = parameters.SupplierList.Where(x => x.Code != 0).GroupBy(x => x.Code).Where(g => g.Count() > 1).SelectMany(y => y).ToList();
 
             if (clientesRep.Any(x => x.Code != 0))
             {
@@ -201,7 +203,7 @@ namespace QuabeTix.CommonApp.Validator
         {
             var rejectedSuppliers = new List<CreateSupplierException>();
 
-            var clientesRep = parameters.SupplierList.GroupBy(x => x.Code).Where(g => g.Count() > 1).Select(y => y.Key).ToList();
+            var clientesRep = parameters.SupplierList.Where(x => x.Code != 0).GroupBy(x => x.Code).Where(g => g.Count() > 1).Select(y => y.Key).ToList();
             if (clientesRep.Any(x => x != 0))
             {
                 foreach (var item in clientesRep)
