@@ -335,7 +335,7 @@ namespace LanvoDor.CommonApp.Core
                     await base.CreateAsync(toCreate,importSupplierParam.IdentityWorkID);
                     result.Created = toCreate.Select<Supplier, string>(x => x.ID.ToString()).ToList<string>();
                     
-                }).ContinueWith(async (p) =>
+                }).Unwrap().ContinueWith(async (p) =>
                 {
                     if (p.Exception != null)
                     {
@@ -560,6 +560,16 @@ namespace LanvoDor.CommonApp.Core
                     List<CreateSupplierException> exceptions = lookForReferentialIntegrityViolationImport(ex.InnerException as LocalStorageException ?? ex as LocalStorageException);
                     result.Erros.AddRange(exceptions);
                 }
+                else
+                {
+                    toUpdate.SupplierList.ForEach(p => result.Erros.Add(new CreateSupplierException
+                    {
+                        Code = p.Code,
+                        Exception = ex,
+                        Id = p.ID,
+                        RFC = p.RFC
+                    }));
+                }
             }
             return result;
         }
@@ -591,6 +601,7 @@ namespace LanvoDor.CommonApp.Core
                 await base.DeleteAsync(toDelete.SupplierListIDS, toDelete.IdentityWorkID);
 
             });
+            await Task.WhenAny(res);
 
             if(res.Exception != null)
             {
