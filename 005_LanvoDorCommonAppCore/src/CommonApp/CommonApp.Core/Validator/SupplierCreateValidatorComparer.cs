@@ -72,7 +72,7 @@ namespace QuabeTix.CommonApp.Validator
         /// <returns></returns>
         public int GetHashCode(Supplier obj)
         {
-            return obj.ID.GetHashCode();
+            return (obj.RFC ?? string.Empty).ToUpper().GetHashCode() ^ (obj.TransactionTypeID ?? string.Empty).GetHashCode();
         }
     }
 }
