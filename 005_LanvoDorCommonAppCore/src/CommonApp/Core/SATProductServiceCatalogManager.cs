@@ -49,6 +49,9 @@ namespace LanvoDor.CommonApp.Core
             base.InitializeContext<LanvoDor.Storage.CommonApp.Provider.BritevexContext>(context1);
             _fiscalProductServiceClient = fiscalProductServiceClient;
             base.repository = repository;
+
+			// Obtener lista de productos
+			fiscalProductService = _fiscalProductServiceClient.GetAll().FiscalProductService;
         }
 
         #endregion
@@ -138,6 +141,7 @@ namespace LanvoDor.CommonApp.Core
                 try
                 {
                     base.Create(SATProductServiceCatalogs, company);
+                    AfterCreate(SATProductServiceCatalogs);
                 }
                 catch (LocalStorageException ex)
                 {
@@ -146,8 +150,6 @@ namespace LanvoDor.CommonApp.Core
                         throw;
                     }
                 }
-
-                AfterCreate(SATProductServiceCatalogs);
             }
         }
 
