@@ -99,7 +99,7 @@ namespace LanvoDor.CommonApp.Core
                     State state = states.FirstOrDefault(x => x.Code.Equals(item.CodeState));
                     Delegation delegation = delegations.FirstOrDefault(x => x.Code.Equals(item.CodeDelegation) && x.CodeState.Equals(item.CodeState));
                     currentResult.ZipCode = item.ZipCode;
-                    currentResult.State = state.Name;
+                    currentResult.State = state != null ? state.Name : String.Empty;
                     currentResult.Delegation = delegation != null ? delegation.Name : String.Empty;
 
                     locations.Add(currentResult);
