@@ -111,7 +111,7 @@ namespace LanvoDor.CommonApp.Core
         protected virtual void ValidateParams(BaseContact contact, Guid identityWorkID)
         {
             Regex pipeline = new Regex(@"[|]");
-            Regex email = new Regex(@"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,3})$");
+            Regex email = new Regex(@"^[_a-z0-9+-]+(\.[_a-z0-9+-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,})$", RegexOptions.IgnoreCase);
             Regex reqWebsite = new Regex(@"^(https?:\/\/)?([\d_a-z\.-]+)\.([a-z\.]{2,6})([\/\w \?=.-]*)\/?$");
 
             if (contact.ID == Guid.Empty)
