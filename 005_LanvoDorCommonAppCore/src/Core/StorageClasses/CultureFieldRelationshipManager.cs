@@ -55,6 +55,7 @@ namespace LanvoDor.CommonApp.Core
                     }
                     else throw exception;
                 }
+                else throw;
             }
 
             return new CreateCultureFieldRelationshipResult();
@@ -85,6 +86,7 @@ namespace LanvoDor.CommonApp.Core
                     }
                     else throw exception;
                 }
+                else throw;
             }
 
             return new UpdateCultureFieldRelationshipResult();
