@@ -47,6 +47,7 @@ namespace LanvoDor.CommonApp.Core
                 BankExceptionConstants.MSG_ERROR_BANK_DUPLICATED_CODE,
                 BankExceptionConstants.ERROR_CODE_BANK_DUPLICATED_CODE);
                 }
+                throw;
             }
             return new CreateBankResult();
         }
@@ -65,6 +66,7 @@ namespace LanvoDor.CommonApp.Core
                                            BankExceptionConstants.MSG_ERROR_BANK_DUPLICATED_CODE,
                                            BankExceptionConstants.ERROR_CODE_BANK_DUPLICATED_CODE);
                 }
+                throw;
             }
             return new CreateBankResult();
         }
@@ -216,7 +218,7 @@ namespace LanvoDor.CommonApp.Core
             foreach (var bank in parameters.Bank)
             {
                 bank.RFC = paramsValidator.ActualBanks.First(x => x.ID == bank.ID).RFC;
-                ValidateCode(bank.Code, allBanks);
+                ValidateCode(bank.Code, allBanks.Where(x => x.ID != bank.ID).ToList());
             }
 
             validator.Validate(paramsValidator);
