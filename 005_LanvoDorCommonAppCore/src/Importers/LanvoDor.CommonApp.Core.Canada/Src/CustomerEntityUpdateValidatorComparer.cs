@@ -15,7 +15,7 @@ namespace LanvoDor.CommonApp.Validator
             if (Object.ReferenceEquals(x, y)) return true;
 
             //Check whether any of the compared objects is null.
-            if (x != null && y != null && !x.ID.Equals(y.ID)) return x.Number.Equals(y.Number);
+            if (x != null && y != null && !x.ID.Equals(y.ID)) return string.Equals(x.Number, y.Number);
             return false;
         }
 
