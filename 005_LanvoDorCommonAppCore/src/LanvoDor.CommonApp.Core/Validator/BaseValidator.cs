@@ -135,7 +135,7 @@ namespace QuabeTix.CommonApp.Validator
                 return;
             }
 
-            var exception = GetExceptionFromPolicyId(policyId);
+            var exception = GetExceptionFromPolicyId(firstvalueTrue.PolicyID);
 
             ManagerException.Throw<TException>(exception, JsonSerializer.SerializeObject(data));
         }
