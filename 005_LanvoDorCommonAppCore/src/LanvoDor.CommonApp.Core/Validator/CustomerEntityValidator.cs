@@ -117,7 +117,7 @@ namespace QuabeTix.CommonApp.Validator
         {
             var createCustomerExceptions = new List<CreateCustomerException>();
             List<string> existingCodes = parameters.CustomerEntities
-                .GroupBy(x => x.Number).Where(g => g.Count() > 1).Select(y => y.Key).ToList();
+                .GroupBy(x => x.Number).Where(g => g.Count() > 1 && g.Key != "0").Select(y => y.Key).ToList();
             var stringListReturn = new List<string>();
 
             if (existingCodes.Any(x => x != "0"))
