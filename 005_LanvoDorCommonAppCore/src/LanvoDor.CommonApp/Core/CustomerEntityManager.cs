@@ -310,6 +310,7 @@ namespace LanvoDor.CommonApp.Core
             catch (LocalStorageException e)
             {
                 if (e.ToString().Contains("Violation of UNIQUE KEY constraint")) ManagerException.Throw<CustomerException>(MethodBase.GetCurrentMethod(), "Ya existe un cliente con este RFC y/o Nombre.", 2814, null, false);
+                throw;
             }
             return new CreateUpdateCustomerEntityResult();
         }
@@ -359,6 +360,7 @@ namespace LanvoDor.CommonApp.Core
                     await UpdateAsync(toUpdate.CustomerEntities, toUpdate.IdentityWorkID);
                 }
             });
+            await Task.WhenAny(res);
 
             if (res.Exception != null)
             {
@@ -604,10 +606,10 @@ namespace LanvoDor.CommonApp.Core
                             string invoicePurposeCode = reader["invoicePurposeCode"].ToString();
                             record.CurrencyCode = currencyCatalog.Currency != null ? currencyCatalog.Currency.SingleOrDefault(cr => cr.Code == currencyCode) != null ? currencyCatalog.Currency.SingleOrDefault(cr => cr.Code == currencyCode).Name : "" : "";
                             string paymentMethod = reader["paymentMethod"].ToString();
-                            record.InvoicePurpose = purposeCatalog.InvoicePurpose != null && !string.IsNullOrEmpty(invoicePurposeCode) ? purposeCatalog.InvoicePurpose.SingleOrDefault(i => i.Code == invoicePurposeCode).Name : "";
-                            record.PaymentMethod = paymentMethodCatalog.PaymentMethod != null && !string.IsNullOrEmpty(paymentMethod) ? paymentMethodCatalog.PaymentMethod.SingleOrDefault(x => x.Code.Equals(paymentMethod)).Name : "";
+                            record.InvoicePurpose = purposeCatalog.InvoicePurpose != null && !string.IsNullOrEmpty(invoicePurposeCode) ? purposeCatalog.InvoicePurpose.SingleOrDefault(i => i.Code == invoicePurposeCode)?.Name ?? "" : "";
+                            record.PaymentMethod = paymentMethodCatalog.PaymentMethod != null && !string.IsNullOrEmpty(paymentMethod) ? paymentMethodCatalog.PaymentMethod.SingleOrDefault(x => x.Code.Equals(paymentMethod))?.Name ?? "" : "";
                             string paymentForm = reader["paymentForm"].ToString();
-                            record.PaymentForm = paymentFormCatalog.PaymentForm != null && !string.IsNullOrEmpty(paymentForm) ? paymentFormCatalog.PaymentForm.SingleOrDefault(x => x.Code.Equals(paymentForm)).Name : "";
+                            record.PaymentForm = paymentFormCatalog.PaymentForm != null && !string.IsNullOrEmpty(paymentForm) ? paymentFormCatalog.PaymentForm.SingleOrDefault(x => x.Code.Equals(paymentForm))?.Name ?? "" : "";
                             result.Add(record);
                         }
                     }
