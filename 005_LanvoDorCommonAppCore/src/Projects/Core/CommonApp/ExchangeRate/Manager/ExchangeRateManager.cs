@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
+using System.Runtime.ExceptionServices;
 using LanvoDor.LocalStorage;
 using QuabeTix.CommonApp.Validator;
 using LanvoDor.Common.Base.Schema;
@@ -310,6 +311,10 @@ namespace LanvoDor.CommonApp.Core
                     ExchangeRateExceptionConstants.CODE_ERROR_EXCHANGE_RATE_DUPLICATE_ID,
                     ExchangeRateExceptionConstants.MSG_ERROR_EXCHANGE_RATE_DUPLICATE_ID,
                     parameters);
+            }
+            else
+            {
+                ExceptionDispatchInfo.Capture(ex).Throw();
             }
         }
 
