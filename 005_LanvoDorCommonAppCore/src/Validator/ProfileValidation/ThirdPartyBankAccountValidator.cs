@@ -36,7 +36,7 @@ namespace QuabeTix.CommonApp.Validator
                    ManagerException.Throw<ThirdPartyBankAccountException>(MethodBase.GetCurrentMethod(), "El número de cuenta proporcionado no es válido.", 5901);
                }
 
-               if (string.IsNullOrWhiteSpace(p.Name))
+               if (string.IsNullOrWhiteSpace(p.AccountNumber) && string.IsNullOrWhiteSpace(p.CLABE))
                {
                    ManagerException.Throw<ThirdPartyBankAccountException>(MethodBase.GetCurrentMethod(), "No se proporciono un número de cuenta o CLABE.", 5902);
                }
