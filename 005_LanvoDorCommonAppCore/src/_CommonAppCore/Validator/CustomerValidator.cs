@@ -19,7 +19,7 @@ namespace LanvoDor.CommonApp.Core.Validator
         {
             if (ReferenceEquals(x, y)) return true;
 
-            return x != null && y != null && x.Number.Equals(y.Number);
+            return x != null && y != null && string.Equals(x.Number, y.Number);
         }
         public int GetHashCode(CustomerEntity obj)
         {
