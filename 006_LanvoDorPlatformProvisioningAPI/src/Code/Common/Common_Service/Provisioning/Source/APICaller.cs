@@ -54,6 +54,8 @@ namespace LanvoDor.Common.Service.Provisioning.API.Utils
                     } catch (JsonReaderException) {
                         throw new WebException ($"StatusCode = {response.StatusCode}, Response =  {resultVal}");
                     }
+                } else {
+                    throw new WebException ($"StatusCode = {response.StatusCode}, Response =  {resultVal}");
                 }
             }
 
@@ -92,6 +94,8 @@ namespace LanvoDor.Common.Service.Provisioning.API.Utils
                     } catch (JsonReaderException) {
                         throw new WebException ($"StatusCode = {response.StatusCode}, Response =  {resultVal}");
                     }
+                } else {
+                    throw new WebException ($"StatusCode = {response.StatusCode}, Response =  {resultVal}");
                 }
             }
 
