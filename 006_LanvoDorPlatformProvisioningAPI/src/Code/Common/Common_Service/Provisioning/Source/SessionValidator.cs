@@ -41,7 +41,11 @@ namespace LanvoDor.Common.Service.Provisioning.API.Validator
                 throw new AuthorizationServiceException (MethodBase.GetCurrentMethod (), "Favor de especificar una URI válida para el appsetting URISessionService", 802);
             }
             if (sessionUri.Segments.LastOrDefault () != "Validate") {
-                sessionUri = new Uri (sessionUri, "Validate");
+                var baseBuilder = new UriBuilder (sessionUri);
+                if (!baseBuilder.Path.EndsWith ("/")) {
+                    baseBuilder.Path += "/";
+                }
+                sessionUri = new Uri (baseBuilder.Uri, "Validate");
             }
             if (sessioncacheminutes > 0) {
                 var cachedSession = _cachehandler.GetFromCache (cachekey);
