@@ -46,7 +46,7 @@ namespace LanvoDor.Common.Service.Provisioning.API
         /// <inheritdoc/>
         public void Log(BaseController controller, string title, string message, TraceEventType eventType, string extendedobject = "")
         {
-            base.Log(controller, title, this.MethodName, eventType, extendedobject);
+            base.Log(controller, title, message, eventType, extendedobject);
         }
 
         /// <inheritdoc/>
