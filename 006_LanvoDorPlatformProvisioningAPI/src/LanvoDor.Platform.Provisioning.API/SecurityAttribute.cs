@@ -18,6 +18,8 @@ namespace LanvoDor.Common.Service.Provisioning.API
         private static string _uriSessionService = "notfound";
         private static string _uriTokenValidationService = "notfound";
         private static string _uriPermissionValidationService = "notfound";
+        private IConfigManager _ownConfigManager;
+        private IValidatorManager _ownValidationManager;
 
         /// <summary>
         /// Administrador de configuración.
@@ -97,9 +99,18 @@ namespace LanvoDor.Common.Service.Provisioning.API
         public override async Task OnActionExecutionAsync(ActionExecutingContext context, ActionExecutionDelegate next)
         {
             // Inicializa el contenido de las propiedades y variables de la clase.
-            ConfigManager = ConfigManager != null ? ConfigManager : new ConfigHelper(context.HttpContext);
+            if (ConfigManager == null || ReferenceEquals(ConfigManager, _ownConfigManager))
+            {
+                _ownConfigManager = new ConfigHelper(context.HttpContext);
+                ConfigManager = _ownConfigManager;
+            }
+
             BaseAttributeManager = BaseAttributeManager != null ? BaseAttributeManager : new BaseAttributeManager();
-            ValidationManager = ValidationManager != null ? ValidationManager : new ValidatorManager(context);
+            if (ValidationManager == null || ReferenceEquals(ValidationManager, _ownValidationManager))
+            {
+                _ownValidationManager = new ValidatorManager(context);
+                ValidationManager = _ownValidationManager;
+            }
 
             // Inicializa la información de la transacción.
             BaseController controller = BaseAttributeManager.GetBaseController(context);
