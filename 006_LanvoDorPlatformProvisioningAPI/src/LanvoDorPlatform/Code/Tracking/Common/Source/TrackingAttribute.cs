@@ -49,7 +49,7 @@ namespace LanvoDor.Common.Service.Provisioning.API {
             this._baseAttributeManager.SetMethodName (context);
             controller.AppName = this.AppName;
             InitializeLogger (httpContext, controller);
-            _sw = Stopwatch.StartNew ();
+            httpContext.Items[StopwatchKey] = Stopwatch.StartNew ();
             var controllerInfo = this._baseAttributeManager.GetControllerInfo (controller);
             this._baseAttributeManager.Log (
                 controller, SERVICESTARTEXECUTING, $"La petición al servicio ha iniciado.  Path: {_baseAttributeManager.MethodName}",
@@ -62,12 +62,13 @@ namespace LanvoDor.Common.Service.Provisioning.API {
 
         public override void OnActionExecuted (ActionExecutedContext context) {
             var controller = context.Controller as BaseController;
-            _sw.Stop ();
+            var sw = (Stopwatch) context.HttpContext.Items[StopwatchKey];
+            sw.Stop ();
             if (context.Exception == null) {
                 var resultObj = JsonConvert.SerializeObject (context.Result);
                 var controllerInfo = this._baseAttributeManager.GetControllerInfo (controller);
                 this._baseAttributeManager.Log (
-                    controller, SERICEENDEXECUTING, string.Format (SERVICEENDEXECUTINGMESSAGE, _sw.ElapsedMilliseconds, resultObj),
+                    controller, SERICEENDEXECUTING, string.Format (SERVICEENDEXECUTINGMESSAGE, sw.ElapsedMilliseconds, resultObj),
                     TraceEventType.Information, JsonConvert.SerializeObject (new {
                         Controller = controllerInfo,
                             Method = context.Result
@@ -96,12 +97,12 @@ namespace LanvoDor.Common.Service.Provisioning.API {
             var controllerInfo = this._baseAttributeManager.GetControllerInfo (baseCntroller);
             this._baseAttributeManager.Log (baseCntroller, ex,
                 JsonConvert.SerializeObject (new {
-                    ElapsedMilliseconds = _sw.ElapsedMilliseconds,
+                    ElapsedMilliseconds = ((Stopwatch) context.HttpContext.Items[StopwatchKey]).ElapsedMilliseconds,
                         Args = controllerInfo
                 }));
         }
 
-        private Stopwatch _sw;
+        private static readonly object StopwatchKey = new object ();
         /*Attribute Properties*/
         private string _trackingKey;
         private IConfigManager _config;
