@@ -22,7 +22,9 @@ namespace QuabeTix.CommonApp.Client
         {
             using (TransactionScope scope = new TransactionScope(TransactionHelper.TransactionOptions))
             {
-                return BankManager.Instance.Create(new CreateBankParams() { Bank = toCreate, IdentityWorkID = identityWorkID });
+                var result = BankManager.Instance.Create(new CreateBankParams() { Bank = toCreate, IdentityWorkID = identityWorkID });
+                scope.Complete();
+                return result;
             }
         }
 
@@ -30,7 +32,9 @@ namespace QuabeTix.CommonApp.Client
         {
             using (TransactionScope scope = new TransactionScope(TransactionHelper.TransactionOptions))
             {
-                return BankManager.Instance.CreateBulk(new CreateBankParams() { Bank = toCreate, IdentityWorkID = identityWorkID });
+                var result = BankManager.Instance.CreateBulk(new CreateBankParams() { Bank = toCreate, IdentityWorkID = identityWorkID });
+                scope.Complete();
+                return result;
             }
         }
 
@@ -38,7 +42,9 @@ namespace QuabeTix.CommonApp.Client
         {
             using (TransactionScope scope = new TransactionScope(TransactionHelper.TransactionOptions))
             {
-                return BankManager.Instance.Update(new UpdateBankParams() { Bank = toUpdate, IdentityWorkID = identityWorkID });
+                var result = BankManager.Instance.Update(new UpdateBankParams() { Bank = toUpdate, IdentityWorkID = identityWorkID });
+                scope.Complete();
+                return result;
             }
         }
 
@@ -62,7 +68,9 @@ namespace QuabeTix.CommonApp.Client
         {
             using (TransactionScope scope = new TransactionScope(TransactionHelper.TransactionOptions))
             {
-                return BankManager.Instance.Delete(new DeleteBankParams() { BankIds = toDelete, IdentityWorkID = identityWorkID });
+                var result = BankManager.Instance.Delete(new DeleteBankParams() { BankIds = toDelete, IdentityWorkID = identityWorkID });
+                scope.Complete();
+                return result;
             }
         }
 
@@ -70,7 +78,9 @@ namespace QuabeTix.CommonApp.Client
         {
             using (TransactionScope scope = new TransactionScope(TransactionHelper.TransactionOptions))
             {
-                return BankManager.Instance.UpdateImport(new UpdateBankParams() { Bank = toUpdate, IdentityWorkID = identityWorkID });
+                var result = BankManager.Instance.UpdateImport(new UpdateBankParams() { Bank = toUpdate, IdentityWorkID = identityWorkID });
+                scope.Complete();
+                return result;
             }
         }
     }
