@@ -27,7 +27,7 @@ namespace QuabeTix.CommonApp.Client
 
         public CreateTagRelationResult Create(List<TagRelationClientData> relations, Guid identityWorkID, Guid instanceID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
                 TagRelationshipsManager manager = TagRelationshipsManager.Instance;
 
@@ -36,14 +36,16 @@ namespace QuabeTix.CommonApp.Client
                 toSend.IdentityWorkID = identityWorkID;
                 toSend.InstanceID = instanceID;
 
-                return manager.Create(toSend);
+                CreateTagRelationResult result = manager.Create(toSend);
+                scope.Complete();
+                return result;
             }
         }
         
 
         public CreateTagRelationWithTagResult CreateWithTag(List<TagRelationWithTagClientData> relations, Guid identityWorkID, Guid instanceID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
                 TagRelationshipsManager manager = TagRelationshipsManager.Instance;
 
@@ -52,13 +54,15 @@ namespace QuabeTix.CommonApp.Client
                 toSend.IdentityWorkID = identityWorkID;
                 toSend.InstanceID = instanceID;
 
-                return manager.CreateWithTag(toSend);
+                CreateTagRelationWithTagResult result = manager.CreateWithTag(toSend);
+                scope.Complete();
+                return result;
             }
         }
 
         public DeleteTagRelationResult Delete(Guid tagId, List<Guid> externalIds, Guid identityWorkID, Guid instanceID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
                 TagRelationshipsManager manager = TagRelationshipsManager.Instance;
                 DeleteTagRelationParams parameters = new DeleteTagRelationParams();
@@ -67,7 +71,9 @@ namespace QuabeTix.CommonApp.Client
                 parameters.IdentityWorkID = identityWorkID;
                 parameters.InstanceID = instanceID;
 
-                return manager.DeleteByTagId(parameters);
+                DeleteTagRelationResult result = manager.DeleteByTagId(parameters);
+                scope.Complete();
+                return result;
             }
         }
 
@@ -146,23 +152,33 @@ namespace QuabeTix.CommonApp.Client
 
         public async void CreateWithTagAsync(List<TagRelationWithTagClientData> relations, Guid identityWorkID, Guid instanceID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            try
             {
-                await CreateWithTagAsyncImpl(relations, identityWorkID, instanceID);
+                using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+                {
+                    await CreateWithTagAsyncImpl(relations, identityWorkID, instanceID);
+                    scope.Complete();
+                }
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
             }
         }
 
         async System.Threading.Tasks.Task<CreateTagRelationWithTagResult> CreateWithTagAsyncImpl(List<TagRelationWithTagClientData> relations, Guid identityWorkID, Guid instanceID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
-                return CreateWithTag(relations, identityWorkID, instanceID);
+                CreateTagRelationWithTagResult result = CreateWithTag(relations, identityWorkID, instanceID);
+                scope.Complete();
+                return result;
             }
         }
 
         public RelateWithTagResult RelateWithTag(ITagRelation entity, List<SimpleTag> tags, Guid identityWorkID, Guid instanceID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
                 TagRelationshipsManager manager = TagRelationshipsManager.Instance;
                 RelateWithTagParams toSend = new RelateWithTagParams();
@@ -172,29 +188,41 @@ namespace QuabeTix.CommonApp.Client
                 toSend.IdentityWorkID = identityWorkID;
                 toSend.InstanceID = instanceID;
 
-                return manager.RelateWithTag(toSend);
+                RelateWithTagResult result = manager.RelateWithTag(toSend);
+                scope.Complete();
+                return result;
             }
         }
 
         public async void RelateWithTagAsync(ITagRelation entity, List<SimpleTag> tags, Guid identityWorkID, Guid instanceID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            try
             {
-                await RelateWithTagAsyncImpl(entity, tags, identityWorkID, instanceID);
+                using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+                {
+                    await RelateWithTagAsyncImpl(entity, tags, identityWorkID, instanceID);
+                    scope.Complete();
+                }
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
             }
         }
 
         async System.Threading.Tasks.Task<RelateWithTagResult> RelateWithTagAsyncImpl(ITagRelation entity, List<SimpleTag> tags, Guid identityWorkID, Guid instanceID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
-                return RelateWithTag(entity, tags, identityWorkID, instanceID);
+                RelateWithTagResult result = RelateWithTag(entity, tags, identityWorkID, instanceID);
+                scope.Complete();
+                return result;
             }
         }
 
         public DeleteAllByExternalIDTagResult DeleteAllByExternalID(List<Guid> externalIds, Guid identityWorkID, Guid instanceID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
                 TagRelationshipsManager manager = TagRelationshipsManager.Instance;
                 DeleteAllByExternalIDTagParams parameters = new DeleteAllByExternalIDTagParams();
@@ -202,7 +230,9 @@ namespace QuabeTix.CommonApp.Client
                 parameters.IdentityWorkID = identityWorkID;
                 parameters.InstanceID = instanceID;
 
-                return manager.DeleteAllByExternalID(parameters);
+                DeleteAllByExternalIDTagResult result = manager.DeleteAllByExternalID(parameters);
+                scope.Complete();
+                return result;
             }
         }
 
