@@ -129,7 +129,10 @@ namespace QuabeTix.CommonApp.Client
             {
                 string configValue = ConfigManager.GetValue("clientAppAdapter");
                 ClientConfiguration.ClientAdapter type;
-                Enum.TryParse(configValue, out type);
+                if (!Enum.TryParse(configValue, out type))
+                {
+                    return ClientAdapter.Local;
+                }
                 return type;
             }
             catch
