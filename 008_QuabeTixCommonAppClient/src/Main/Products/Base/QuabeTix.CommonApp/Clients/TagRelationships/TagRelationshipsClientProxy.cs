@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using LanvoDor.Common.Base.Schema;
@@ -252,7 +253,14 @@ namespace QuabeTix.CommonApp.Client
         /// <param name="identityWorkID"></param>
         public async void CreateWithTagAsync(List<TagRelationWithTagClientData> relations, Guid identityWorkID,Guid instanceID)
         {
-            await CreateWithTagAsyncImpl(relations, identityWorkID, instanceID);
+            try
+            {
+                await CreateWithTagAsyncImpl(relations, identityWorkID, instanceID);
+            }
+            catch (Exception ex)
+            {
+                Trace.TraceError(ex.ToString());
+            }
         }
 
         /// <summary>
@@ -299,7 +307,14 @@ namespace QuabeTix.CommonApp.Client
         /// <param name="identityWorkID"></param>
         public async void RelateWithTagAsync(ITagRelation entity, List<SimpleTag> tags, Guid identityWorkID, Guid instanceID)
         {
-            await RelateWithTagAsyncImpl(entity, tags, identityWorkID, instanceID);
+            try
+            {
+                await RelateWithTagAsyncImpl(entity, tags, identityWorkID, instanceID);
+            }
+            catch (Exception ex)
+            {
+                Trace.TraceError(ex.ToString());
+            }
         }
 
         /// <summary>
