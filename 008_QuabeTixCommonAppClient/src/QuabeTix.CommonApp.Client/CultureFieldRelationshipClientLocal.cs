@@ -26,7 +26,7 @@ namespace QuabeTix.CommonApp.Client
         /// <param name="toCreate">Lista de CultureFieldRelationship a crear</param>
         public CreateCultureFieldRelationshipResult Create(List<CultureFieldRelationship> toCreate, Guid identityWorkID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
                 #region Instance Manager
                 CultureFieldRelationshipManager mySolutionManager = CultureFieldRelationshipManager.Instance;
@@ -47,6 +47,7 @@ namespace QuabeTix.CommonApp.Client
                 //Se obtiene el resultado en un objeto de tipo CreateCultureFieldRelationshipResult.
                 CreateCultureFieldRelationshipResult toCreateResult = mySolutionManager.Create(toCreateParams);
                 #endregion
+                scope.Complete();
                 return toCreateResult;
             }
 
@@ -59,7 +60,7 @@ namespace QuabeTix.CommonApp.Client
         /// <param name="toUpdate">Lista CultureFieldRelationship a actualizar</param>
         public UpdateCultureFieldRelationshipResult Update(List<CultureFieldRelationship> toUpdate, Guid identityWorkID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
                 #region Instance Manager
                 CultureFieldRelationshipManager mySolutionManager = CultureFieldRelationshipManager.Instance;
@@ -80,6 +81,7 @@ namespace QuabeTix.CommonApp.Client
                 //Se obtiene el resultado en un objeto de tipo UpdateCultureFieldRelationshipResult.
                 UpdateCultureFieldRelationshipResult toUpdateResult = mySolutionManager.Update(toUpdateParams);
                 #endregion
+                scope.Complete();
                 return toUpdateResult;
             }
 
@@ -121,7 +123,7 @@ namespace QuabeTix.CommonApp.Client
         /// <param name="toDelete">Lista de llaves primarias de CultureFieldRelationship a eliminar</param>
         public DeleteCultureFieldRelationshipResult Delete(List<Guid> toDelete, Guid identityWorkID)
         {
-            using (new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
+            using (var scope = new System.Transactions.TransactionScope(TransactionHelper.TransactionOptions))
             {
                 #region Instance Manager
                 CultureFieldRelationshipManager mySolutionManager = CultureFieldRelationshipManager.Instance;
@@ -141,6 +143,7 @@ namespace QuabeTix.CommonApp.Client
                 //Se obtiene el resultado en un objeto de tipo DeleteCultureFieldRelationshipResult.
                 DeleteCultureFieldRelationshipResult toDeleteResult = mySolutionManager.Delete(toDeleteParams);
                 #endregion
+                scope.Complete();
                 return toDeleteResult;
             }
 
