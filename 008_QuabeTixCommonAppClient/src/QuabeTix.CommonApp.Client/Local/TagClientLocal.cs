@@ -25,6 +25,7 @@ namespace QuabeTix.CommonApp.Client
             {
                 var Core = TagManager.Instance;
                 var result = Core.Create(new CreateTagParams() { Tags = toCreate, IdentityWorkID = identityWorkID, InstanceID = instanceID });
+                transactionScope.Complete();
                 return result;
             }
         }
@@ -35,6 +36,7 @@ namespace QuabeTix.CommonApp.Client
             {
                 var Core = TagManager.Instance;
                 var result = Core.Update(new UpdateTagParams() { Tags = toUpdate, IdentityWorkID = identityWorkID, InstanceID = instanceID });
+                transactionScope.Complete();
                 return result;
             }
         }
@@ -55,6 +57,7 @@ namespace QuabeTix.CommonApp.Client
             {
                 var Core = TagManager.Instance;
                 var result = Core.Delete(new DeleteTagParams() { TagIds = toDelete, IdentityWorkID = identityWorkID, InstanceID = instanceID });
+                transactionScope.Complete();
                 return result;
             }
         }
