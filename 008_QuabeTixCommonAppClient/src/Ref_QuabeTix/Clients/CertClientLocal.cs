@@ -17,6 +17,7 @@ namespace QuabeTix.CommonApp.Client {
             using (var scope = new TransactionScope(TransactionHelper.TransactionOptions)) {
                 var manager = CertManager.Instance;
                 var createResult = manager.CreateCert(toCreate, identityWorkID);
+                scope.Complete();
                 return createResult;
             }
         }
@@ -27,6 +28,7 @@ namespace QuabeTix.CommonApp.Client {
                     var manager = CertManager.Instance;
 
                     manager.Update(toUpdate, identityWorkID);
+                    scope.Complete();
                 }
 
                 return new UpdateCertResult();
@@ -52,6 +54,7 @@ namespace QuabeTix.CommonApp.Client {
                 using (var scope = new TransactionScope(TransactionHelper.TransactionOptions)) {
                     var manager = CertManager.Instance;
                     manager.Delete(toDelete, identityWorkID);
+                    scope.Complete();
                     return new DeleteCertResult();
                 }
             } catch (Exception e) {
