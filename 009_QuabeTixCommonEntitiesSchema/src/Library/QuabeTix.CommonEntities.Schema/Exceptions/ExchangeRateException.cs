@@ -30,17 +30,17 @@ namespace QuabeTix.CommonEntities.Schema
 
         public override BaseException getDefault(MethodBase methodBase, Exception innerException)
         {
-            return new TaxException(HashUtils.getHash(methodBase), baseMessage, innerException);
+            return new ExchangeRateException(HashUtils.getHash(methodBase), baseMessage, innerException);
         }
 
         public override BaseException getDefault(MethodBase methodBase, string message)
         {
-            return new TaxException(HashUtils.getHash(methodBase), message);
+            return new ExchangeRateException(HashUtils.getHash(methodBase), message);
         }
 
         public override BaseException getDefault(MethodBase methodBase)
         {
-            return new TaxException(HashUtils.getHash(methodBase), baseMessage);
+            return new ExchangeRateException(HashUtils.getHash(methodBase), baseMessage);
         }
     }
 }
