@@ -32,17 +32,17 @@ namespace QuabeTix.CommonEntities.Schema
 
         public override BaseException getDefault(MethodBase methodBase, Exception innerException)
         {
-            return new TaxException(HashUtils.getHash(methodBase), baseMessage, innerException);
+            return new TemplateTagDocumentTypeExceptionFactory(HashUtils.getHash(methodBase), baseMessage, innerException);
         }
 
         public override BaseException getDefault(MethodBase methodBase, string message)
         {
-            return new TaxException(HashUtils.getHash(methodBase), message);
+            return new TemplateTagDocumentTypeExceptionFactory(HashUtils.getHash(methodBase), message);
         }
 
         public override BaseException getDefault(MethodBase methodBase)
         {
-            return new TaxException(HashUtils.getHash(methodBase), baseMessage);
+            return new TemplateTagDocumentTypeExceptionFactory(HashUtils.getHash(methodBase), baseMessage);
         }
     }
 }
