@@ -18,6 +18,7 @@ namespace QuabeTix.CommonEntities.Schema
 
     {
 
+        [DataMember()]
         public PagingParams Paging { get; set; }
 
 
