@@ -92,12 +92,11 @@ namespace SDKComercial_Conector
                     processTest.StartInfo.Arguments = String.Empty;
                     processTest.StartInfo.WindowStyle = ProcessWindowStyle.Maximized;
                     processTest.StartInfo.UseShellExecute = false;
-                    processTest.StartInfo.RedirectStandardOutput = true;
-                    processTest.StartInfo.RedirectStandardError = true;
+                    processTest.StartInfo.RedirectStandardOutput = false;
+                    processTest.StartInfo.RedirectStandardError = false;
                     processTest.StartInfo.Verb = "runas";
                     processTest.StartInfo.CreateNoWindow = true;
                     processTest.Start();
-                    processTest.WaitForExit();
                 }
             }
 
@@ -117,8 +116,15 @@ namespace SDKComercial_Conector
 
                         if (!String.IsNullOrEmpty(strIP)){
                             Ping ping = new Ping();
-                            PingReply pingReply = ping.Send(IPAddress.Parse(strIP));
-                            bCommercialRunning = (pingReply.Status == IPStatus.Success) ? true : false;
+                            try
+                            {
+                                PingReply pingReply = ping.Send(strIP.Split(':', '/')[0]);
+                                bCommercialRunning = (pingReply.Status == IPStatus.Success) ? true : false;
+                            }
+                            catch (PingException)
+                            {
+                                bCommercialRunning = false;
+                            }
                         }
                     }
                 }
