@@ -96,6 +96,7 @@ namespace LanvoDor.CommonEntities.Core
                         string.Empty, ExceptionConstants.MSG_ERROR_SNAPSHOT_SUSCRIPTION_UPDATE_NON_EXISTENT, exception);
                     ManagerException.Throw<SnapshotSuscriptionException>(exceptionThrown, JsonSerializer.SerializeObject(parameters));
                 }
+                throw;
             }
             catch (Exception exception)
             {
@@ -164,6 +165,7 @@ namespace LanvoDor.CommonEntities.Core
 
                     ManagerException.Throw<SnapshotSuscriptionException>(exceptionThrown, JsonSerializer.SerializeObject(parameters));
                 }
+                throw;
             }
             catch (Exception exception)
             {
