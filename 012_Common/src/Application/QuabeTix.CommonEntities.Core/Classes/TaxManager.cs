@@ -48,7 +48,7 @@ namespace LanvoDor.CommonEntities.Core
 
             System.Linq.Expressions.Expression<Func<CompoundTaxBase, Boolean>> activeCompoundTaxBase = (e => e.StatusID == 1);
 
-            List<CompoundTaxBase> records = repository.Find(activeCompoundTaxBase, includes, 0, 0, null, identityWorkID: searchParams.IdentityWorkID);
+            List<CompoundTaxBase> records = repository.Find(expression, includes, 0, 0, null, identityWorkID: searchParams.IdentityWorkID).FindAll(activeCompoundTaxBase.Compile().Invoke);
             return new GetCompoundTaxBaseResult
             {
                 CompoundTaxBase = records
