@@ -99,7 +99,7 @@ namespace QuabeTix.CommonEntities.BaseLine
             currencyEntityToTest.Code = "123";
             currencyEntityToTest.Name = "123456123456123456123456123456123456";
             var resultPolicies = ExecutePolicy(currencyEntityToTest,
-                                               CurrencyPolicyConstants.CurrencyPolicies,
+                                               GetPoliciesFileContent(CurrencyPolicyConstants.CurrencyPolicies),
                                                CurrencyPolicyConstants.Alias);
             var policiesResultTruthy = resultPolicies.FindAll(x => bool.Parse(x.ResultToReturn.ToString()));
             Console.WriteLine($"{MethodBase.GetCurrentMethod().Name} Entity errors: {policiesResultTruthy.Count}");
