@@ -33,7 +33,7 @@ namespace QuabeTix.CommonEntities.Core
                 {
                     try
                     {
-                        targetBlocKblob.DeleteAsync();
+                        targetBlocKblob.DeleteAsync().Wait();
                         return;
                     }
                     catch (Exception ex)
