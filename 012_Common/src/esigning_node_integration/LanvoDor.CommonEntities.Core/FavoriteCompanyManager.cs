@@ -115,7 +115,7 @@ namespace LanvoDor.CommonEntities.Core
             parameters.FavoriteCompanies.ForEach(item =>
             {
 
-                Expression<Func<FavoriteCompany, bool>> expression = e => e.InstanceId == item.InstanceId && e.ServiceId == item.ServiceId && e.user == item.user ;
+                Expression<Func<FavoriteCompany, bool>> expression = e => e.InstanceId == item.InstanceId && e.ServiceId == item.ServiceId && e.user == item.user && e.ID != item.ID;
 
                 List<FavoriteCompany> foundRecords = repository.Find(
                 expression,
