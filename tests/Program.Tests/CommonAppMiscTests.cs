@@ -47,13 +47,16 @@ namespace Program.Tests
             new BaseAddressClient(Auth, Local.Local).Create(new CreateAddressParams { Address = new List<BaseAddress> { address }, IdentityWorkID = Company });
             var contact = new BaseContact { ID = Guid.NewGuid(), company = Company, user = User, InstanceId = Instance, Name = "Ana López",
                 EmailAddress = "ana@example.com", Website = "www.example.com", Active = true };
-            new BaseContactClient(Auth, Local.Local).Create(new List<BaseContact> { contact }, Company);
+            var capitals = new BaseContact { ID = Guid.NewGuid(), company = Company, user = User, InstanceId = Instance, Name = "Luis Pérez",
+                EmailAddress = "Luis.Perez@Example.com", Active = true };
+            new BaseContactClient(Auth, Local.Local).Create(new List<BaseContact> { contact, capitals }, Company);
             var branches = new BaseBranchOfficeClient(Auth, Local.Local);
-            branches.Create(new List<BranchOffice> { Branch(address.ID, "Matriz", true) }, Company);
+            branches.Create(new List<BranchOffice> { Branch(address.ID, "Matriz", true), Branch(address.ID, "Centro", false) }, Company);
 
             Assert.Equal("44100", new BaseAddressClient(Auth, Local.Local).Get(a => a.ID == address.ID, Company).Address.Single().ZipCode);
             Assert.Equal("ana@example.com", new BaseContactClient(Auth, Local.Local).Get(c => c.ID == contact.ID, Company).Contact.Single().EmailAddress);
-            Assert.Equal(address.ID, branches.Get(Instance, User, Company, b => true).BranchOffice.Single().AddressID);
+            Assert.Equal("Luis.Perez@Example.com", new BaseContactClient(Auth, Local.Local).Get(c => c.ID == capitals.ID, Company).Contact.Single().EmailAddress);
+            Assert.Equal(address.ID, branches.Get(Instance, User, Company, b => b.Name == "Centro").BranchOffice.Single().AddressID);
         }
 
         [Fact]

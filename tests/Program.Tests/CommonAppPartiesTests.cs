@@ -37,6 +37,9 @@ namespace Program.Tests
             twin.company = company;
             var duplicate = Assert.Throws<BaseException>(() => banks.Create(new List<Bank> { twin }, company));
             Assert.Equal(BankExceptionConstants.ERROR_CODE_BANK_DUPLICATED_CODE, duplicate.ErrorCode);
+            bank.Name = "Banco importado";
+            banks.UpdateImport(new List<Bank> { bank }, company);
+            Assert.Equal("Banco importado", banks.Get(b => b.company == company, company).Bank.Single().Name);
 
             var suppliers = new SupplierClient(Auth, Local.Local);
             Supplier supplier = suppliers.GenerateSupplierListObject(company);
@@ -45,6 +48,9 @@ namespace Program.Tests
             Supplier again = suppliers.GenerateSupplierListObject(company);
             again.RFC = supplier.RFC;
             Assert.Equal(supplier.ID, suppliers.CreateIfNotExists(again, supplier.InstanceID, company).ExistingSupplier.ID);
+            Supplier imported = suppliers.GenerateSupplierListObject(company);
+            (imported.BankID, imported.RFC) = (bank.ID.ToString(), "GOCC990525H99");
+            Assert.Empty(suppliers.CreateFromImportAsync(new List<Supplier> { imported }, company, supplier.InstanceID).Result.Erros);
         }
 
         [Fact]

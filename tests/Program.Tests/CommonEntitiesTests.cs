@@ -102,6 +102,13 @@ namespace Program.Tests
             account.AccountingNatureID = nature.ID;
             accounts.Create(new List<FiscalAcountingAccount> { account });
             Assert.Equal(nature.ID, accounts.Get(a => a.ID == account.ID).FiscalAcountingAccount.Single().AccountingNatureID);
+
+            var favorites = new FavoriteCompanyClient(Auth, Local.Internal);
+            FavoriteCompany favorite = favorites.GenerateFavoriteCompanyObject();
+            favorite.Active = true;
+            favorites.Create(new List<FavoriteCompany> { favorite });
+            favorites.Update(new List<FavoriteCompany> { favorite });
+            Assert.Equal(favorite.ServiceId, favorites.Get(f => f.ID == favorite.ID).FavoriteCompany.Single().ServiceId);
         }
 
         [Fact]
