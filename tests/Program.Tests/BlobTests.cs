@@ -1,5 +1,5 @@
-// J11 and the report templates' files through the 002 clients, and J26 (012's policy baseline and default data), on Azurite
-// (the stand-in for Azure Blob storage).
+// The blob export and the report templates' files through the 002 clients, and 012's policy baseline and default data,
+// on Azurite (the stand-in for Azure Blob storage).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -62,7 +62,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public async Task J11_UploadedBytesDownloadedBack()
+        public async Task UploadedBytesDownloadedBack()
         {
             Guid company = Guid.NewGuid();
             byte[] bytes = { 1, 2, 3, 250 };
@@ -71,7 +71,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public async Task J11_ListUploadedAsExcelSheet()
+        public async Task ListUploadedAsExcelSheet()
         {
             Guid container = Guid.NewGuid();
             var list = new[] { new { Code = "002", Description = "IVA" } }.ToList();
@@ -86,7 +86,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public async Task J11_DeletedThenDownloadFindsNothing()
+        public async Task DeletedThenDownloadFindsNothing()
         {
             Guid company = Guid.NewGuid();
             blobs.Upload(connectionString, new byte[] { 7 }, company, "a.bin");
@@ -111,7 +111,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J26_PolicyFilePublished_UTRunOnTheInvalidObject_PreinstalledCatalogsUploaded()
+        public void PolicyFilePublished_UTRunOnTheInvalidObject_PreinstalledCatalogsUploaded()
         {
             CloudBlobClient storage = CloudStorageAccount.Parse(connectionString).CreateCloudBlobClient();
             foreach (string container in new[] { "policies", "defaultdata" })

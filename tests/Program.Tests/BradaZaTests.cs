@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>J1: BradaZa run as a process from its build output, as its users start it; then 008 LocationClientLocal.</summary>
+    /// <summary>BradaZa run as a process from its build output, as its users start it; then 008 LocationClientLocal.</summary>
     public class BradaZaTests
     {
         private static readonly string BradaZa = Path.Combine(ConsoleProgramsTests.Output("001_BradaZa"), "BradaZa");

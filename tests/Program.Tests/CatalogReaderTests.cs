@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // J5: SAT catalog look-ups through 010's StaticRepository<T> over the embedded catalog data.
+    // SAT catalog look-ups through 010's StaticRepository<T> over the embedded catalog data.
     public class CatalogReaderTests
     {
         private class SatCatalog<T> : StaticRepository<T> where T : class

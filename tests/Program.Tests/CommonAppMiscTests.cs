@@ -1,5 +1,5 @@
-// Jobs J17-J21 through the 008 facades (Local adapters, in-process 005 managers) on the SQLite file of CommonEntitiesTests;
-// J21 against the Api.AI agent of stubs/PlatformServices on 127.0.0.1.
+// Addresses, contacts, branch offices, custom taxes, the SAT product/service catalog, certificates and the AI action through
+// the 008 facades (Local adapters, in-process 005 managers) on the SQLite file of CommonEntitiesTests; the AI action against the Api.AI agent of stubs/PlatformServices on 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,7 +41,7 @@ namespace Program.Tests
             InstanceID = Instance, AddressID = address, Name = name, StatusID = 1, CreationDate = DateTime.UtcNow, IsMainBranchOffice = main, Active = true };
 
         [Fact]
-        public void J17_AddressContactAndBranchOfficeStored()
+        public void AddressContactAndBranchOfficeStored()
         {
             BaseAddress address = Address();
             new BaseAddressClient(Auth, Local.Local).Create(new CreateAddressParams { Address = new List<BaseAddress> { address }, IdentityWorkID = Company });
@@ -60,7 +60,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J18_CustomCompoundTaxWithItsRates()
+        public void CustomCompoundTaxWithItsRates()
         {
             var rates = Enumerable.Range(0, 2).Select(i => new BaseCustomTaxRate { ID = Guid.NewGuid(), company = Company, user = User, InstanceID = Instance,
                 Name = "IVA " + i, Description = "Tasa " + i, TaxCode = "002", TaxName = "IVA", TaxFactor = 0.16m, TaxTypeID = 2, SourceTaxID = 1,
@@ -78,7 +78,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J19_SATProductServiceKeyAddedToTheCompanyCatalogOnce()
+        public void SATProductServiceKeyAddedToTheCompanyCatalogOnce()
         {
             var catalog = new SATProductServiceCatalogClient(Auth, Local.Local);
             catalog.CreateIfNotExist(new List<string> { "84111506" }, Instance, Company, User);
@@ -90,7 +90,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J20_CertificateStored_DuplicateRefused()
+        public void CertificateStored_DuplicateRefused()
         {
             var client = new CertClient(Auth, Local.Local);
             Cert cert = client.GenerateCertObject();
@@ -105,7 +105,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J21_ActionReadFromAText()
+        public void ActionReadFromAText()
         {
             Environment.SetEnvironmentVariable("ApiAIService", PlatformStandIn.Start());
             Guid session = Guid.NewGuid();

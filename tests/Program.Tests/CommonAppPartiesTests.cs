@@ -1,4 +1,4 @@
-// Jobs J15-J16 through the 008 facades (Local adapters, in-process 005 managers) on the storage stand-in.
+// Banks, suppliers and customers through the 008 facades (Local adapters, in-process 005 managers) on the storage stand-in.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,7 +24,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J15_BankCreatedAndADuplicateCodeRefused_SupplierCreatedIfNotExists()
+        public void BankCreatedAndADuplicateCodeRefused_SupplierCreatedIfNotExists()
         {
             Guid company = Guid.NewGuid();
             var banks = new BankClient(Auth, Local.Local);
@@ -54,7 +54,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J16_CustomerCreatedWithItsNextFolio_CustomerEntityCreated()
+        public void CustomerCreatedWithItsNextFolio_CustomerEntityCreated()
         {
             Guid company = Guid.NewGuid(), instance = Guid.NewGuid();
             var customers = new CustomerClient(Auth, Local.Local);

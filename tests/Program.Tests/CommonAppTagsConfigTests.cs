@@ -1,4 +1,5 @@
-// Jobs J12-J14 through the 008 facades (Local adapters, in-process 005 managers) on the storage stand-in: 005's CommonApp store
+// Tags, configuration, culture fields, custom currencies and exchange rates through the 008 facades (Local adapters,
+// in-process 005 managers) on the storage stand-in: 005's CommonApp store
 // in a SQLite file of its own, 012's currencies in CommonEntitiesTests' one. Tag relationships ask the per-type entity service
 // and the ACS sign-in: stubs/PlatformServices on 127.0.0.1.
 using System;
@@ -73,7 +74,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J12_TagCreatedFoundByNameRelatedToAnAccountAndReadBack()
+        public void TagCreatedFoundByNameRelatedToAnAccountAndReadBack()
         {
             var tags = new TagClient(Auth, Local.Local);
             string name = "Vacaciones " + Guid.NewGuid().ToString("N");
@@ -93,7 +94,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J13_CompanySettingCreatedFoundByKeyAndUpdated_UserSettingReadByKey()
+        public void CompanySettingCreatedFoundByKeyAndUpdated_UserSettingReadByKey()
         {
             var settings = new ConfigClient(Auth, Local.Local);
             Config setting = settings.GenerateConfigObject();
@@ -113,7 +114,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J14_ExchangeRateStoredAndReadForItsDay_CustomCurrencyConfigurationEnabled()
+        public void ExchangeRateStoredAndReadForItsDay_CustomCurrencyConfigurationEnabled()
         {
             var rates = new ExchangeRateClient(Auth, Local.Local);
             ExchangeRate rate = rates.GenerateExchangeRateObject();

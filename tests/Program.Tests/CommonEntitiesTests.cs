@@ -1,4 +1,5 @@
-// Jobs J5-J10 through the 002 facades (Local adapters, in-process 012 managers) on a temporary SQLite file.
+// The SAT catalogs, currencies, accounting catalogs, taxes, documents and snapshot subscriptions through the 002 facades
+// (Local adapters, in-process 012 managers) on a temporary SQLite file.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,7 +39,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J5_ZipCodeStateAndProductServiceGroupFromTheCatalogs()
+        public void ZipCodeStateAndProductServiceGroupFromTheCatalogs()
         {
             ZipPostal zip = new ZipPostalClient(Auth, Local.Local).GetByID("44100");
             Assert.Equal("JAL", zip.CodeState);
@@ -53,7 +54,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J6_CurrencyEntityThenItsConfiguration_BadCodeAndDuplicateConfigurationRefused()
+        public void CurrencyEntityThenItsConfiguration_BadCodeAndDuplicateConfigurationRefused()
         {
             string code = new string(Guid.NewGuid().ToString("N").Where(char.IsLetter).Take(3).ToArray()).ToUpper().PadRight(3, 'X');
             CurrencyEntity currency = CurrencyEntityClient.GenerateCurrencyEntityObject(code, "Moneda", "Moneda de prueba");
@@ -79,7 +80,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J7_AccountCatalogBreakingAPolicyRefused_ValidOneStoredAndReadBack_FiscalAccountWithItsNature()
+        public void AccountCatalogBreakingAPolicyRefused_ValidOneStoredAndReadBack_FiscalAccountWithItsNature()
         {
             var client = new AccountingAccountCatalogClient(Auth, Local.Internal);
             AccountingAccountCatalog invalid = client.GenerateAccountingAccountCatalogObject();
@@ -112,7 +113,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J8_TaxRateReadWithItsTax()
+        public void TaxRateReadWithItsTax()
         {
             var tax = new Tax { ID = Guid.NewGuid(), Code = "002", Description = "IVA", Active = true };
             var rate = new TaxRate { ID = Guid.NewGuid(), TaxID = tax.ID, MinimumValue = 0m, MaximumValue = 0.16m, Transfer = true, Active = true };
@@ -123,7 +124,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J9_DocumentModelConfigurationRead()
+        public void DocumentModelConfigurationRead()
         {
             var configuration = new DocumentModelCatalogConfiguration { ID = Guid.NewGuid(), Active = true, Timestamp = DateTime.UtcNow };
             Seed(configuration);
@@ -133,7 +134,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public async Task J10_SnapshotSubscriptionRefusedByPolicy_InpcSetThenReadByYearAndMonth()
+        public async Task SnapshotSubscriptionRefusedByPolicy_InpcSetThenReadByYearAndMonth()
         {
             var snapshot = new SnapshotSuscription { ID = Guid.NewGuid(), Type = "", Description = "Cierre", CreationDate = DateTime.UtcNow };
             var refused = Assert.Throws<SnapshotSuscriptionException>(() =>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>J2, J3, J4: the console programs, each run as a process from its build output, as its users start it.</summary>
+    /// <summary>The console programs, each run as a process from its build output, as its users start it.</summary>
     public class ConsoleProgramsTests
     {
         /// <summary>bin/&lt;configuration&gt;/&lt;framework&gt; of a part, built with the same configuration as these tests.</summary>
@@ -33,7 +33,7 @@ namespace Program.Tests
             }
         }
 
-        // J2
+        // PelveFenDownloader
         private static readonly string PelveFenDownloader = Path.Combine(Output("003_PelveFenDownloader"), "PelveFenDownloader");
 
         [Fact]
@@ -77,7 +77,7 @@ namespace Program.Tests
             Assert.Equal("False", Run(PelveFenDownloader, "Comercial").Output);
         }
 
-        // J3: Mono keeps the registry in files under MONO_REGISTRY_PATH (key folders lower-cased, values.xml).
+        // SqlManager: Mono keeps the registry in files under MONO_REGISTRY_PATH (key folders lower-cased, values.xml).
         private static (int Code, string Output) SqlManager(string registry, string arguments)
         {
             return Run("mono", Path.Combine(Output("007_part", "net48"), "SqlManager.exe") + " " + arguments, ("MONO_REGISTRY_PATH", registry));
@@ -121,7 +121,7 @@ namespace Program.Tests
             Assert.Equal("Parametros invalidos", run.Output);
         }
 
-        // J4
+        // SDK-Monitor
         [Theory]
         [InlineData(true, true, "0|9.1.0|Service Pack 2")]
         [InlineData(true, false, "1|sin respuesta del servidor|")]

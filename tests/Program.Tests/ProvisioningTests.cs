@@ -24,7 +24,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    // J23-J25: the 006 filters on the example host (in-process), with the session and permission stand-in on 127.0.0.1.
+    // The 006 filters on the example host (in-process), with the session and permission stand-in on 127.0.0.1.
     public class ProvisioningTests
     {
         private const string Nowhere = "http://127.0.0.1:9";

@@ -1,4 +1,4 @@
-// J22: the 002 and 008 facades with ClientAdapter.Proxy, against stubs/PlatformServices on 127.0.0.1, which reads each
+// The 002 and 008 facades with ClientAdapter.Proxy, against stubs/PlatformServices on 127.0.0.1, which reads each
 // posted *Params with the framework's JsonSerializer and runs it through the Local adapter (or the service's manager).
 using System;
 using System.Collections.Generic;
@@ -40,7 +40,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J22_ZipCodesThroughTheProxy_ByPredicateAndByID()
+        public void ZipCodesThroughTheProxy_ByPredicateAndByID()
         {
             string state = "JAL";
             var zips = new ZipPostalClient(Auth, Remote.Proxy);
@@ -52,7 +52,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J22_AddressCreatedThenReadThroughTheProxy()
+        public void AddressCreatedThenReadThroughTheProxy()
         {
             RuntimeHelpers.RunClassConstructor(typeof(CommonEntitiesTests).TypeHandle); // the storage setting
             var addresses = new BaseAddressClient(Auth);
@@ -65,7 +65,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J22_AccountRelatedWithANewTagThenReadThroughTheProxy()
+        public void AccountRelatedWithANewTagThenReadThroughTheProxy()
         {
             Guid company = Guid.NewGuid(), instance = Guid.NewGuid();
             var relations = new TagRelationshipsClient(Auth, QuabeTix.CommonApp.Client.ClientConfiguration.ClientAdapter.Proxy);
@@ -79,7 +79,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J22_SupplierCreatedIfNotExistsThroughTheProxy_AKnownOneIsGivenBack()
+        public void SupplierCreatedIfNotExistsThroughTheProxy_AKnownOneIsGivenBack()
         {
             RuntimeHelpers.RunClassConstructor(typeof(CommonEntitiesTests).TypeHandle); // the storage setting
             Guid company = Guid.NewGuid();
@@ -96,7 +96,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void J22_UnsetServiceSetting_RefusesTheCall()
+        public void UnsetServiceSetting_RefusesTheCall()
         {
             Assert.Throws<UriFormatException>(() => new StateClient(Auth, Remote.Proxy).GetByID("JAL"));
         }
