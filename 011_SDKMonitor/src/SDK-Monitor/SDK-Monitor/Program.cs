@@ -15,10 +15,7 @@ namespace SDKComercial_Conector
         public static byte bLicencia;
         static void Main(string[] args)
         {
-            int error = 0;
-            results result = new results();
-
-            result = fAbreSDK();
+            results result = fAbreSDK();
 
             Console.WriteLine(result.error + "|" + result.version + "|" + result.spack);
 
@@ -103,13 +100,13 @@ namespace SDKComercial_Conector
             //===============================================================
             //PROBAMOS CONEXIÓN SI ES POSIBLE
             //===============================================================
-            string sTalvarenPath = Environment.GetEnvironmentVariable("USERPROFILE");
+            string sSaciIniPath = Environment.GetEnvironmentVariable("USERPROFILE");
             
-            if(!String.IsNullOrEmpty(sTalvarenPath)) {
-                sTalvarenPath = Path.Combine(sTalvarenPath, "SACI.ini");
-                if (System.IO.File.Exists(sTalvarenPath))
+            if(!String.IsNullOrEmpty(sSaciIniPath)) {
+                sSaciIniPath = Path.Combine(sSaciIniPath, "SACI.ini");
+                if (System.IO.File.Exists(sSaciIniPath))
                 {
-                    string strConnection = System.IO.File.ReadAllLines(sTalvarenPath).ToList().FirstOrDefault(x => x.Contains("Saci=http://"));
+                    string strConnection = System.IO.File.ReadAllLines(sSaciIniPath).ToList().FirstOrDefault(x => x.Contains("Saci=http://"));
                     
                     if (strConnection != null) {
                         string strIP = strConnection.Replace("Saci=http://", "").Replace(":9080/saci/", "");
@@ -119,7 +116,7 @@ namespace SDKComercial_Conector
                             try
                             {
                                 PingReply pingReply = ping.Send(strIP.Split(':', '/')[0]);
-                                bCommercialRunning = (pingReply.Status == IPStatus.Success) ? true : false;
+                                bCommercialRunning = pingReply.Status == IPStatus.Success;
                             }
                             catch (PingException)
                             {
