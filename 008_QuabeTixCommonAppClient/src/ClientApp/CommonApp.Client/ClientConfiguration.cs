@@ -129,11 +129,7 @@ namespace QuabeTix.CommonApp.Client
             {
                 string configValue = ConfigManager.GetValue("clientAppAdapter");
                 ClientConfiguration.ClientAdapter type;
-                if (!Enum.TryParse(configValue, out type))
-                {
-                    return ClientAdapter.Local;
-                }
-                return type;
+                return Enum.TryParse(configValue, out type) ? type : ClientAdapter.Local;
             }
             catch
             {

@@ -52,7 +52,7 @@ namespace QuabeTix.CommonApp.Core
 
             Expression<Func<BranchOffice, bool>> expression = e => e.InstanceID == searchParams.InstanceID;
 
-            var objBranckOffice = repository.Find(searchParams.Expression, null, 0, 0, null, searchParams.IdentityWorkID).Where(expression.Compile()).ToList();
+            var objBranckOffice = repository.Find(LanvoDor.Common.Library.Public.ExpressionLambda.Utility.And(searchParams.Expression, expression), null, 0, 0, null, searchParams.IdentityWorkID);
 
             return new GetBaseBranchOfficeResult { BranchOffice = objBranckOffice };
         }

@@ -5,7 +5,6 @@ using QuabeTix.CommonEntities.Schema;
 using Serialize.Linq.Extensions;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using LanvoDor.Storage.CommonEntities.Provider;
 
 namespace LanvoDor.CommonEntities.Core
@@ -52,8 +51,7 @@ namespace LanvoDor.CommonEntities.Core
 
             System.Linq.Expressions.Expression<Func<CompoundTaxesTaxRate, Boolean>> activeCompoundTax = (e => e.CompoundTaxBase.StatusID == 1);
 
-            List<CompoundTaxesTaxRate> records = repository.Find(expression, includes, 0, 0, null, identityWorkID: searchParams.IdentityWorkID);
-            records = records.Where(activeCompoundTax.Compile()).ToList();
+            List<CompoundTaxesTaxRate> records = repository.Find(LanvoDor.Common.Library.Public.ExpressionLambda.Utility.And(expression, activeCompoundTax), includes, 0, 0, null, identityWorkID: searchParams.IdentityWorkID);
             return new GetCompoundTaxesTaxRateResult
             {
                 CompoundTaxesTaxRate = records

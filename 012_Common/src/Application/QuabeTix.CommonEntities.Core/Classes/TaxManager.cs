@@ -48,7 +48,7 @@ namespace LanvoDor.CommonEntities.Core
 
             System.Linq.Expressions.Expression<Func<CompoundTaxBase, Boolean>> activeCompoundTaxBase = (e => e.StatusID == 1);
 
-            List<CompoundTaxBase> records = repository.Find(expression, includes, 0, 0, null, identityWorkID: searchParams.IdentityWorkID).FindAll(activeCompoundTaxBase.Compile().Invoke);
+            List<CompoundTaxBase> records = repository.Find(LanvoDor.Common.Library.Public.ExpressionLambda.Utility.And(expression, activeCompoundTaxBase), includes, 0, 0, null, identityWorkID: searchParams.IdentityWorkID);
             return new GetCompoundTaxBaseResult
             {
                 CompoundTaxBase = records

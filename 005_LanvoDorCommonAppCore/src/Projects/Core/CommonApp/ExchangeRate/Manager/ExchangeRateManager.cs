@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using System.Runtime.ExceptionServices;
 using LanvoDor.LocalStorage;
 using QuabeTix.CommonApp.Validator;
 using LanvoDor.Common.Base.Schema;
@@ -51,6 +50,7 @@ namespace LanvoDor.CommonApp.Core
             catch (LocalStorageException ex)
             {
                 this.ProcessLocalStorageException(ex, parameters.ExchangeRate);
+                throw;
             }
 
             return new CreateExchangeRateResult();
@@ -72,6 +72,7 @@ namespace LanvoDor.CommonApp.Core
             catch (LocalStorageException ex)
             {
                 this.ProcessLocalStorageException(ex, parameters.ExchangeRate);
+                throw;
             }
 
             return new UpdateExchangeRateResult();
@@ -311,10 +312,6 @@ namespace LanvoDor.CommonApp.Core
                     ExchangeRateExceptionConstants.CODE_ERROR_EXCHANGE_RATE_DUPLICATE_ID,
                     ExchangeRateExceptionConstants.MSG_ERROR_EXCHANGE_RATE_DUPLICATE_ID,
                     parameters);
-            }
-            else
-            {
-                ExceptionDispatchInfo.Capture(ex).Throw();
             }
         }
 
