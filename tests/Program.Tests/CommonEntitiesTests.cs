@@ -9,6 +9,7 @@ using LanvoDor.CommonEntities.Core;
 using LanvoDor.Storage.CommonEntities.Provider;
 using QuabeTix.CommonEntities.Client;
 using QuabeTix.CommonEntities.Schema;
+using Serialize.Linq.Extensions;
 using Xunit;
 using Local = QuabeTix.CommonEntities.Client.ClientConfiguration.ClientAdapter;
 
@@ -121,6 +122,12 @@ namespace Program.Tests
 
             TaxRate read = new TaxRateClient(Auth, Local.Local).Get(r => r.ID == rate.ID, Guid.Empty).TaxRate.Single();
             Assert.Equal("IVA", read.Tax.Description);
+
+            var compound = new CompoundTaxBase { ID = Guid.NewGuid(), Name = "IVA + IEPS", StatusID = 1, CreationDate = DateTime.UtcNow };
+            Seed(compound, new CompoundTaxBase { ID = Guid.NewGuid(), Name = "ISR", StatusID = 1, CreationDate = DateTime.UtcNow });
+            System.Linq.Expressions.Expression<Func<CompoundTaxBase, bool>> byName = c => c.Name == "IVA + IEPS";
+            string serialized = LanvoDor.Common.Library.Public.JsonSerializer.SerializeObjectNewtonsoft(byName.ToExpressionNode());
+            Assert.Equal(compound.ID, new CompoundTaxBaseClient(Auth, Local.Local).Get(serialized, Guid.Empty).CompoundTaxBase.Single().ID);
         }
 
         [Fact]
