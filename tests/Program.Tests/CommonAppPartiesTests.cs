@@ -51,6 +51,9 @@ namespace Program.Tests
             Supplier imported = suppliers.GenerateSupplierListObject(company);
             (imported.BankID, imported.RFC) = (bank.ID.ToString(), "GOCC990525H99");
             Assert.Empty(suppliers.CreateFromImportAsync(new List<Supplier> { imported }, company, supplier.InstanceID).Result.Erros);
+            Supplier first = suppliers.GenerateSupplierListObject(company), copy = suppliers.GenerateSupplierListObject(company);
+            (first.RFC, copy.RFC, copy.TransactionTypeID, copy.Code) = ("GOCC980525H98", "GOCC980525H98", first.TransactionTypeID, first.Code + 1);
+            Assert.Single(suppliers.CreateFromImportAsync(new List<Supplier> { first, copy }, company, supplier.InstanceID).Result.Erros, e => e.RFC == first.RFC);
         }
 
         [Fact]
@@ -88,6 +91,10 @@ namespace Program.Tests
             supplier.ThirdPartyTypeID = "9";
             var supplierRefused = await Assert.ThrowsAsync<SuppliersException>(() => suppliers.CreateAsync(new List<Supplier> { supplier }, supplier.company, supplier.InstanceID));
             Assert.Equal(3815, supplierRefused.ErrorCode);
+            Supplier twin = suppliers.GenerateSupplierListObject(supplier.company);
+            (supplier.ThirdPartyTypeID, twin.RFC, twin.TransactionTypeID, twin.InstanceID, twin.Code) = ("1", supplier.RFC, supplier.TransactionTypeID, supplier.InstanceID, supplier.Code + 1);
+            var twinRefused = await Assert.ThrowsAsync<SuppliersException>(() => suppliers.CreateAsync(new List<Supplier> { supplier, twin }, supplier.company, supplier.InstanceID));
+            Assert.Equal(3814, twinRefused.ErrorCode);
 
             var entities = new CustomerEntityClient(Auth, Local.Local);
             CustomerEntity entity = entities.GenerateCustomerObject(Guid.NewGuid(), Guid.NewGuid());

@@ -235,7 +235,7 @@ namespace QuabeTix.CommonApp.Validator
             for (int i = 0; i < parameters.SupplierList.Count; i++)
             {
                 var supplier = parameters.SupplierList[i];
-                if (parameters.SupplierListDB.Where(b => !string.IsNullOrEmpty(b.RFC)).Any(b => b.RFC.Equals(supplier.RFC, StringComparison.InvariantCultureIgnoreCase)
+                if (parameters.SupplierList.Where(b => !string.IsNullOrEmpty(b.RFC)).Any(b => b.RFC.Equals(supplier.RFC, StringComparison.InvariantCultureIgnoreCase)
                                                             && b.TransactionTypeID == supplier.TransactionTypeID
                                                            && b.ID != supplier.ID))
                 {
@@ -259,7 +259,7 @@ namespace QuabeTix.CommonApp.Validator
                 var tmpSuppliers = parameters.SupplierList.ToList();
                 for (int i = 0; i < tmpSuppliers.Count; i++)
                 {
-                    if (parameters.SupplierListDB.Where(b => !string.IsNullOrEmpty(b.RFC)).Any(b => b.RFC.Equals(tmpSuppliers[i].RFC, StringComparison.InvariantCultureIgnoreCase)
+                    if (parameters.SupplierList.Where(b => !string.IsNullOrEmpty(b.RFC)).Any(b => b.RFC.Equals(tmpSuppliers[i].RFC, StringComparison.InvariantCultureIgnoreCase)
                                                                && b.TransactionTypeID == tmpSuppliers[i].TransactionTypeID
                                                               && b.ID != tmpSuppliers[i].ID && b.Code != 0))
                     {
