@@ -94,6 +94,10 @@ namespace Program.Tests
             client.Create(new CreateAccountCatalogParams { AccountCatalog = new List<AccountingAccountCatalog> { valid } });
             var read = client.Get(new GetAccountCatalogParams { Expression = a => a.ID == valid.ID || a.ID == invalid.ID }).AccountCatalog.Single();
             Assert.Equal(valid.Structure, read.Structure);
+            var more = Enumerable.Range(0, 100).Select(_ => client.GenerateAccountingAccountCatalogObject()).ToList();
+            client.Create(new CreateAccountCatalogParams { AccountCatalog = more });
+            var all = client.GetAll(new GetAllAccountCatalogParams()).AccountCatalog;
+            Assert.All(more.Append(valid), c => Assert.Contains(all, a => a.ID == c.ID));
 
             var type = new AccountingAccountType { ID = Guid.NewGuid(), Name = "Activo", CreationDate = DateTime.UtcNow, StatusID = 1 };
             var nature = new AccountingNature { ID = Guid.NewGuid(), Name = "Deudora", CreationDate = DateTime.UtcNow, StatusID = 1 };

@@ -81,7 +81,7 @@ namespace LanvoDor.CommonEntities.Core
             PagingParams pagingParams = new PagingParams()
             {
                 PageNumber = 1,
-                PageSize = 100
+                PageSize = Int32.MaxValue
             };
             return new GetAllAccountCatalogResult() { AccountCatalog = base.GetAll(pagingParams) };
         }
