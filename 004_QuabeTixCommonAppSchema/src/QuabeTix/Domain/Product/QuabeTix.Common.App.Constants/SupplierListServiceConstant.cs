@@ -2,22 +2,22 @@ namespace QuabeTix.CommonApp.Constants
 {
     public class SupplierListServiceConstant
     {
-        public const string SERVICEID = "4399f6a4-edf1-4402-87fb-a1360616cd52";
+        public const string SERVICEID = "f11485a1-98f0-41d4-8586-e6ecdf5a8998";
         /// <summary>
         /// Id de permiso para realizar operacion de crear
         /// </summary>
-        public const string PERMISSIONCREATEID = "9a6a1f42-cbc4-476a-bf84-2f61c7dd47d2";
+        public const string PERMISSIONCREATEID = "1e847676-5354-480c-bf43-aeafd0ff44a7";
         /// <summary>
         /// Id de permiso para realizar operacion de actualizar
         /// </summary>
-        public const string PERMISSIONUPDATEID = "f2e0b79e-8e28-4949-b0d0-faf3e342deb6";
+        public const string PERMISSIONUPDATEID = "fccf4690-4cd9-455d-aae4-20c4335c1676";
         /// <summary>
         /// Id de permiso para realizar consulta por id
         /// </summary>
-        public const string PERMISSIONGETID = "194ed50c-8f9a-40a8-a47b-2c911dc110c1";
+        public const string PERMISSIONGETID = "9278fa0d-cabb-43a5-bf7f-f84d9f5dff5d";
         /// <summary>
         /// Id de permiso para realizar operacion de eliminacion
         /// </summary>
-        public const string PERMISSIONDELETEID = "94ba0125-75b2-4011-99a9-cc94d78ae839";
+        public const string PERMISSIONDELETEID = "59e99758-b3d4-4abb-94ee-ed86bcab0c12";
     }
 }

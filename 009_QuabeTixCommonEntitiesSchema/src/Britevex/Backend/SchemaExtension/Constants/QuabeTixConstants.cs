@@ -8,11 +8,11 @@ namespace QuabeTix.CommonEntities.Schema
         /// <summary>
         /// Identificador del Servicio
         /// </summary>
-        public const string SERVICEID = "1a479820-3e79-4135-916f-1781e2e19aa6";
+        public const string SERVICEID = "99b61f56-23e9-48cd-b278-f31ca055ef3a";
 
         /// <summary>
         /// Identificador del Permiso GET
         /// </summary>
-        public const string PERMISSIONGETID = "ea48008e-2392-4711-895d-beb993023ea0";
+        public const string PERMISSIONGETID = "4cde5b0b-0d27-4af6-83af-6c46d56e3cea";
     }
 }

@@ -12,27 +12,27 @@ namespace QuabeTix.CommonEntities.Constants
         /// <summary>
         /// Service Guid
         /// </summary>
-        public const string SERVICEID = "1a479820-3e79-4135-916f-1781e2e19aa6";
+        public const string SERVICEID = "0f02d0bb-dc90-4b04-a596-c374cdf96223";
 
         /// <summary>
         /// Permission Create Guid
         /// </summary>
-        public const string PERMISSIONCREATEID = "1e18f054-9b9c-47b9-bc35-7a8530e8a655";
+        public const string PERMISSIONCREATEID = "3b87cefc-2d69-4cb2-a83f-92a5e369a77e";
 
         /// <summary>
         /// Permission Update Guid
         /// </summary>
-        public const string PERMISSIONUPDATEID = "267034c6-1f56-4ad2-bdb6-1dd393c07af9";
+        public const string PERMISSIONUPDATEID = "96cb89ff-381c-4eeb-9950-e778a6d3ccfc";
 
         /// <summary>
         /// Permission Get Guid
         /// </summary>
-        public const string PERMISSIONGETID = "ea48008e-2392-4711-895d-beb993023ea0";
+        public const string PERMISSIONGETID = "88288801-8e62-4c4e-a86a-fb37f3c879c4";
 
         /// <summary>
         /// Permission Delete Guid
         /// </summary>
-        public const string PERMISSIONDELETEID = "5094d778-b824-4223-9ea6-96147b802af4";
+        public const string PERMISSIONDELETEID = "2bcb36f4-a614-423c-8341-b430046dcafd";
 
         #endregion IMPLEMENTATION
     }

@@ -10,27 +10,27 @@ namespace QuabeTix.CommonEntities.Constants
         /// <summary>
         /// Service Guid
         /// </summary>
-        public const string SERVICEID = "1a479820-3e79-4135-916f-1781e2e19aa6";
+        public const string SERVICEID = "30809df5-b38d-4fcb-8d67-8117e5140b9a";
 
         /// <summary>
         /// Permission Create Guid
         /// </summary>
-        public const string PERMISSIONCREATEID = "1e18f054-9b9c-47b9-bc35-7a8530e8a655";
+        public const string PERMISSIONCREATEID = "ac17f6b2-d0ea-4f58-a3a2-d0544f8ee755";
 
         /// <summary>
         /// Permission Update Guid
         /// </summary>
-        public const string PERMISSIONUPDATEID = "267034c6-1f56-4ad2-bdb6-1dd393c07af9";
+        public const string PERMISSIONUPDATEID = "e962a172-96b1-46d1-b257-1bcb05bfe309";
 
         /// <summary>
         /// Permission Get Guid
         /// </summary>
-        public const string PERMISSIONGETID = "ea48008e-2392-4711-895d-beb993023ea0";
+        public const string PERMISSIONGETID = "2cddf4e0-1c58-4602-8ff4-0955e220ddea";
 
         /// <summary>
         /// Permission Delete Guid
         /// </summary>
-        public const string PERMISSIONDELETEID = "5094d778-b824-4223-9ea6-96147b802af4";
+        public const string PERMISSIONDELETEID = "6967c7cc-28bb-489e-bf28-160f2ef5fbaa";
 
         #endregion IMPLEMENTATION
     }

@@ -8,11 +8,11 @@ namespace QuabeTix.CommonEntities.Constants
         /// <summary>
         /// Service Guid
         /// </summary>
-        public const string SERVICEID = "1a479820-3e79-4135-916f-1781e2e19aa6";
+        public const string SERVICEID = "66490050-3844-4092-9996-c3e0438d11f8";
 
         /// <summary>
         /// Permission Get Guid
         /// </summary>
-        public const string PERMISSIONGETID = "ea48008e-2392-4711-895d-beb993023ea0";
+        public const string PERMISSIONGETID = "94666910-b6ca-44a9-be26-cad12f68d7c0";
     }
 }

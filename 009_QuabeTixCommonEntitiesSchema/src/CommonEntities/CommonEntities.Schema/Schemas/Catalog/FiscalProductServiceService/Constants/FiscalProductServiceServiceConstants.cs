@@ -10,27 +10,27 @@ namespace QuabeTix.CommonEntities.Constants
         /// <summary>
         /// Service Guid
         /// </summary>
-        public const string SERVICEID = "1a479820-3e79-4135-916f-1781e2e19aa6";
+        public const string SERVICEID = "f51a7386-fe8f-4892-aa7f-07ddc26e2621";
 
         /// <summary>
         /// Permission Create Guid
         /// </summary>
-        public const string PERMISSIONCREATEID = "1e18f054-9b9c-47b9-bc35-7a8530e8a655";
+        public const string PERMISSIONCREATEID = "ecebfd60-55db-44a3-8026-8809d085b164";
 
         /// <summary>
         /// Permission Update Guid
         /// </summary>
-        public const string PERMISSIONUPDATEID = "267034c6-1f56-4ad2-bdb6-1dd393c07af9";
+        public const string PERMISSIONUPDATEID = "9a1730a5-4079-4ef6-8b79-1ab9b4cfd53a";
 
         /// <summary>
         /// Permission Get Guid
         /// </summary>
-        public const string PERMISSIONGETID = "ea48008e-2392-4711-895d-beb993023ea0";
+        public const string PERMISSIONGETID = "a567b2d3-cb81-45db-96d0-4d6975d1e426";
 
         /// <summary>
         /// Permission Delete Guid
         /// </summary>
-        public const string PERMISSIONDELETEID = "5094d778-b824-4223-9ea6-96147b802af4";
+        public const string PERMISSIONDELETEID = "d891c932-aa51-4416-bd85-3f5e9fe5e290";
 
         #endregion IMPLEMENTATION
     }

@@ -10,27 +10,27 @@ namespace QuabeTix.CommonEntities.Constants
         /// <summary>
         /// Service Guid
         /// </summary>
-        public const string SERVICEID = "1a479820-3e79-4135-916f-1781e2e19aa6";
+        public const string SERVICEID = "545b1f7b-1672-42ff-ae99-aff1cb3e85bc";
 
         /// <summary>
         /// Permission Create Guid
         /// </summary>
-        public const string PERMISSIONCREATEID = "1e18f054-9b9c-47b9-bc35-7a8530e8a655";
+        public const string PERMISSIONCREATEID = "0dc35425-e53d-47f9-8ca6-62d3cb0009b7";
 
         /// <summary>
         /// Permission Update Guid
         /// </summary>
-        public const string PERMISSIONUPDATEID = "267034c6-1f56-4ad2-bdb6-1dd393c07af9";
+        public const string PERMISSIONUPDATEID = "85113f5b-0891-405b-a5dc-60d2e647e07d";
 
         /// <summary>
         /// Permission Get Guid
         /// </summary>
-        public const string PERMISSIONGETID = "ea48008e-2392-4711-895d-beb993023ea0";
+        public const string PERMISSIONGETID = "f1bcbf30-8511-48e8-9fb8-6d41705bff24";
 
         /// <summary>
         /// Permission Delete Guid
         /// </summary>
-        public const string PERMISSIONDELETEID = "5094d778-b824-4223-9ea6-96147b802af4";
+        public const string PERMISSIONDELETEID = "93483dea-12ef-487b-adb9-b61327aa7c3c";
 
         #endregion IMPLEMENTATION
     }

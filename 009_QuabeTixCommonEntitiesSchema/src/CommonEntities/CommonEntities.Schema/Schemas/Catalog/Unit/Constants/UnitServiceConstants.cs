@@ -8,27 +8,27 @@ namespace QuabeTix.CommonEntities.Constants
         /// <summary>
         /// Service GUID Id
         /// </summary>
-        public const string SERVICEID = "1a479820-3e79-4135-916f-1781e2e19aa6";
+        public const string SERVICEID = "574e9481-aa4d-46cb-80f8-db586eb1533f";
 
         /// <summary>
         /// Permission Create ID
         /// </summary>
-        public const string PERMISSIONCREATEID = "1e18f054-9b9c-47b9-bc35-7a8530e8a655";
+        public const string PERMISSIONCREATEID = "eee6cfba-7daf-40be-bda9-bdcba9feb949";
 
         /// <summary>
         /// Permission Update Id
         /// </summary>
-        public const string PERMISSIONUPDATEID = "267034c6-1f56-4ad2-bdb6-1dd393c07af9";
+        public const string PERMISSIONUPDATEID = "9cdd5231-2381-4419-87ea-35cd067d09f2";
 
         /// <summary>
         /// Permission Get Id
         /// </summary>
-        public const string PERMISSIONGETID = "ea48008e-2392-4711-895d-beb993023ea0";
+        public const string PERMISSIONGETID = "83d2738c-a7bc-454c-abb2-2bf85fc01f9d";
 
         /// <summary>
         /// Permission Delete Id
         /// </summary>
-        public const string PERMISSIONDELETEID = "5094d778-b824-4223-9ea6-96147b802af4";
+        public const string PERMISSIONDELETEID = "9161a605-19fe-4b47-8059-c25e390d0801";
 
     }
 }

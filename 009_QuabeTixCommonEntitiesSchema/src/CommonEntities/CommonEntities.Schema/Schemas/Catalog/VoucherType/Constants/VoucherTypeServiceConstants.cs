@@ -8,11 +8,11 @@ namespace QuabeTix.CommonEntities.Constants
         /// <summary>
         /// Service Guid.
         /// </summary>
-        public const string SERVICEID = "1a479820-3e79-4135-916f-1781e2e19aa6";
+        public const string SERVICEID = "a44e8a30-aac8-4615-9cf2-ab6e975d8701";
 
         /// <summary>
         /// Permission Get Guid.
         /// </summary>
-        public const string PERMISSIONGETID = "ea48008e-2392-4711-895d-beb993023ea0";
+        public const string PERMISSIONGETID = "778eded0-36ec-42a7-9e58-f9d1b225a1d0";
     }
 }
